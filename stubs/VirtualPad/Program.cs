@@ -1,0 +1,81 @@
+// Part of the stand-in pad: starts the real game on a machine with no pad and no screen of its
+// own, and plays the pad steps read from standard input, one a line (see README). At the end of
+// the input the game closes.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using Baccarat360XV4;
+using Microsoft.Xna.Framework.Input;
+
+namespace VirtualPad
+{
+    static class Program
+    {
+        static void Main()
+        {
+            using (Game1 game = new Game1())
+            {
+                game.Components.Add(new PadDriver(game, Steps));
+                game.Run();
+            }
+        }
+
+        static IEnumerable<int> Steps(PadDriver driver)
+        {
+            string line;
+            while ((line = Console.In.ReadLine()) != null)
+            {
+                string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (w.Length == 0 || w[0].StartsWith("#"))
+                    continue;
+                switch (w[0])
+                {
+                    case "press":
+                    case "hold":
+                        Buttons button = Enum.Parse<Buttons>(w[1], true);
+                        driver.Pad.SetButton(button, true);
+                        yield return w[0] == "hold" ? Frames(w[2]) : 2;
+                        driver.Pad.SetButton(button, false);
+                        yield return 2;
+                        break;
+                    case "stick":
+                        driver.Pad.SetLeftStick(Number(w[1]), Number(w[2]));
+                        yield return Frames(w[3]);
+                        driver.Pad.SetLeftStick(0, 0);
+                        yield return 2;
+                        break;
+                    case "key":
+                        Keys key = Enum.Parse<Keys>(w[1], true);
+                        VirtualPad.SetKey(key, true);
+                        yield return 2;
+                        VirtualPad.SetKey(key, false);
+                        yield return 2;
+                        break;
+                    case "wait":
+                        yield return Frames(w[1]);
+                        break;
+                    case "pad":
+                        driver.UsePad(Frames(w[1]));
+                        yield return 2;
+                        break;
+                    case "shot":
+                        driver.Shot(w[1]);
+                        yield return 1;
+                        break;
+                    default:
+                        throw new FormatException("unknown step: " + line);
+                }
+            }
+        }
+
+        static int Frames(string word)
+        {
+            return int.Parse(word, CultureInfo.InvariantCulture);
+        }
+
+        static float Number(string word)
+        {
+            return float.Parse(word, CultureInfo.InvariantCulture);
+        }
+    }
+}
