@@ -38,6 +38,7 @@ namespace Baccarat360XV4
                 {
                     LevelSelectScreenOn = 0;
                     OptionsScreenOn = 1;
+                    TableGameOn = 0;
                 }
                 if (Level1 == 1)
                 {
@@ -106,6 +107,7 @@ namespace Baccarat360XV4
                 // are not acted on in game.
                 if (it3 == 0)
                     gamepadstate1 = GamePad.GetState(PlayerIndexT1);
+                keystate1 = Keyboard.GetState();
                 // Rumble runs for 10 frames after RumbleOn is set, then RumbleC resets so the next
                 // request starts a fresh 10-frame burst.
                 if (RumbleOn == 1)
@@ -607,6 +609,7 @@ namespace Baccarat360XV4
                                 {
                                     LevelSelectScreenOn = 0;
                                     OptionsScreenOn = 1;
+                                    TableGameOn = 0;
                                 }
                                 if (Level1 == 1)
                                 {
@@ -1441,20 +1444,23 @@ namespace Baccarat360XV4
 
                                         if (LastLevel == 9)
                                         {
-                                            Level9 = 1;
+                                            LevelSelectScreenOn = 1;
+                                            TableGameOn = 1;
                                         }
 
                                         if (LastLevel == 10)
                                         {
-                                            Level10 = 1;
+                                            MainScreenOn = 1;
                                         }
                                         if (LastLevel == 11)
                                         {
-                                            LevelSelectOn = 1;
+                                            LevelSelectScreenOn = 1;
+                                            StockRoomLoadTrigger = 1;
                                         }
                                         if (LastLevel == 12)
                                         {
-                                            MainScreenOn = 1;
+                                            LevelSelectScreenOn = 1;
+                                            FullRoomLoadTrigger = 1;
                                         }
 
                                         OptionsDelay = 0;
@@ -1465,8 +1471,7 @@ namespace Baccarat360XV4
                             //BACK TO MENU FROM OPTIONS
                             if (OptionsSubMenu == 0)
                             {
-                                // Back is read from pad One directly, not from PlayerIndexT1.
-                                if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
+                                if (GamePad.GetState(PlayerIndexT1).Buttons.Back == ButtonState.Pressed)
                                 {
                                     if (OptionsDelay == 15)
                                     {
@@ -1863,6 +1868,8 @@ namespace Baccarat360XV4
                                         BendThisNowOn = 0;
                                         PlayerBendOn = 0;
                                         BankerBendOn = 0;
+                                        TurnMoveChipsOn = 0;
+                                        TMP1 = 0;
                                     }
                                 }
                             }
@@ -1882,7 +1889,7 @@ namespace Baccarat360XV4
                             //************  GRAPHIC OPTIONS   *************
                             if (OptionsSubMenu == 1)
                             {
-                                if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
+                                if (GamePad.GetState(PlayerIndexT1).Buttons.Back == ButtonState.Pressed)
                                 {
                                     if (OptionsDelay == 15)
                                     {
@@ -2134,7 +2141,7 @@ namespace Baccarat360XV4
                             //****************SCREEN SIZE OPTIONS**************
                             if (OptionsSubMenu == 2)
                             {
-                                if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
+                                if (GamePad.GetState(PlayerIndexT1).Buttons.Back == ButtonState.Pressed)
                                 {
                                     if (OptionsDelay == 15)
                                     {
@@ -2343,7 +2350,7 @@ namespace Baccarat360XV4
                             //**************CREDITS***************
                             if (OptionsSubMenu == 3)
                             {
-                                if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
+                                if (GamePad.GetState(PlayerIndexT1).Buttons.Back == ButtonState.Pressed)
                                 {
                                     if (OptionsDelay == 15)
                                     {
@@ -2884,20 +2891,20 @@ namespace Baccarat360XV4
                                                         BankerWinOn = 0;
                                                         PlayerScore = 0;
                                                         BankerScore = 0;
-                                                        // Next(1, 13) returns 1 to 12 because the upper
+                                                        // Next(1, 14) returns 1 to 13 because the upper
                                                         // bound is exclusive. Cards 10 and up score 0.
-                                                        P1TCard = RandGen1.Next(1, 13);
+                                                        P1TCard = RandGen1.Next(1, 14);
                                                         // The cards start off screen at y -600 and fly to
                                                         // their slots during DealCardsOn.
                                                         P1TC_HPos = 800;
                                                         P1TC_VPos = -600;
-                                                        D1TCard = RandGen1.Next(1, 13);
+                                                        D1TCard = RandGen1.Next(1, 14);
                                                         D1TC_HPos = 800;
                                                         D1TC_VPos = -600;
-                                                        P2TCard = RandGen1.Next(1, 13);
+                                                        P2TCard = RandGen1.Next(1, 14);
                                                         P2TC_HPos = 900;
                                                         P2TC_VPos = -600;
-                                                        D2TCard = RandGen1.Next(1, 13);
+                                                        D2TCard = RandGen1.Next(1, 14);
                                                         D2TC_HPos = 800;
                                                         D2TC_VPos = -600;
                                                     }
@@ -3495,7 +3502,7 @@ namespace Baccarat360XV4
                                                     if (SelectedTMenu == 0)
                                                     {
                                                         P3TCardOn = 1;
-                                                        P3TCard = RandGen1.Next(1, 13);
+                                                        P3TCard = RandGen1.Next(1, 14);
                                                         P3TC_HPos = 800;
                                                         P3TC_VPos = -600;
                                                         // With a stake on player, the third card is revealed
@@ -3546,7 +3553,7 @@ namespace Baccarat360XV4
                                                         if (gamepadstate2.IsButtonUp(Buttons.A))
                                                         {
                                                             D3TCardOn = 1;
-                                                            D3TCard = RandGen1.Next(1, 13);
+                                                            D3TCard = RandGen1.Next(1, 14);
                                                             D3TC_HPos = 800;
                                                             D3TC_VPos = -600;
                                                             if (BChips > 0)
@@ -3567,7 +3574,7 @@ namespace Baccarat360XV4
                                                         if (gamepadstate2.IsButtonUp(Buttons.A))
                                                         {
                                                             D3TCardOn = 1;
-                                                            D3TCard = RandGen1.Next(1, 13);
+                                                            D3TCard = RandGen1.Next(1, 14);
                                                             D3TC_HPos = 800;
                                                             D3TC_VPos = -600;
                                                             if (BChips > 0)
@@ -3587,7 +3594,7 @@ namespace Baccarat360XV4
                                                         if (gamepadstate2.IsButtonUp(Buttons.A))
                                                         {
                                                             D3TCardOn = 1;
-                                                            D3TCard = RandGen1.Next(1, 13);
+                                                            D3TCard = RandGen1.Next(1, 14);
                                                             D3TC_HPos = 800;
                                                             D3TC_VPos = -600;
                                                             if (BChips > 0)
@@ -3607,7 +3614,7 @@ namespace Baccarat360XV4
                                                         if (gamepadstate2.IsButtonUp(Buttons.A))
                                                         {
                                                             D3TCardOn = 1;
-                                                            D3TCard = RandGen1.Next(1, 13);
+                                                            D3TCard = RandGen1.Next(1, 14);
                                                             D3TC_HPos = 800;
                                                             D3TC_VPos = -600;
                                                             if (BChips > 0)
@@ -3627,7 +3634,7 @@ namespace Baccarat360XV4
                                                         if (gamepadstate2.IsButtonUp(Buttons.A))
                                                         {
                                                             D3TCardOn = 1;
-                                                            D3TCard = RandGen1.Next(1, 13);
+                                                            D3TCard = RandGen1.Next(1, 14);
                                                             D3TC_HPos = 800;
                                                             D3TC_VPos = -600;
                                                             if (BChips > 0)
@@ -3647,7 +3654,7 @@ namespace Baccarat360XV4
                                                         if (gamepadstate2.IsButtonUp(Buttons.A))
                                                         {
                                                             D3TCardOn = 1;
-                                                            D3TCard = RandGen1.Next(1, 13);
+                                                            D3TCard = RandGen1.Next(1, 14);
                                                             D3TC_HPos = 800;
                                                             D3TC_VPos = -600;
                                                             if (BChips > 0)
@@ -3868,6 +3875,7 @@ namespace Baccarat360XV4
                 // the next frame compare against this frame.
                 if (it3 == 0)
                     gamepadstate2 = GamePad.GetState(PlayerIndexT1);
+                keystate2 = Keyboard.GetState();
                 // A storage request freezes pad sampling (it3) for at least 120 frames. The freeze
                 // lifts after 120 if the game is back to 60 fps, or at 240 regardless.
                 if (GameLoadRequested)

@@ -22,6 +22,7 @@ namespace Baccarat360XV4
         /// </summary>
         protected override void Draw(GameTime gameTime)
         {
+            frameCounter++;
             this.GraphicsDevice.Clear(Color.Black);
             // Parameterless Begin uses deferred sorting with alpha blending. The layerDepth
             // argument passed to DrawString below does not reorder anything; only call order does.
