@@ -31,32 +31,27 @@ namespace VirtualPad
                 switch (w[0])
                 {
                     case "press":
+                        driver.Press(Enum.Parse<Buttons>(w[1], true), 2);
+                        yield return 3;
+                        break;
                     case "hold":
-                        Buttons button = Enum.Parse<Buttons>(w[1], true);
-                        driver.Pad.SetButton(button, true);
-                        yield return w[0] == "hold" ? Frames(w[2]) : 2;
-                        driver.Pad.SetButton(button, false);
-                        yield return 2;
+                        driver.Press(Enum.Parse<Buttons>(w[1], true), Frames(w[2]));
+                        yield return Frames(w[2]) + 1;
                         break;
                     case "stick":
-                        driver.Pad.SetLeftStick(Number(w[1]), Number(w[2]));
-                        yield return Frames(w[3]);
-                        driver.Pad.SetLeftStick(0, 0);
-                        yield return 2;
+                        driver.Stick(Number(w[1]), Number(w[2]), Frames(w[3]));
+                        yield return Frames(w[3]) + 1;
                         break;
                     case "key":
-                        Keys key = Enum.Parse<Keys>(w[1], true);
-                        VirtualPad.SetKey(key, true);
-                        yield return 2;
-                        VirtualPad.SetKey(key, false);
-                        yield return 2;
+                        driver.Key(Enum.Parse<Keys>(w[1], true), 2);
+                        yield return 3;
                         break;
                     case "wait":
                         yield return Frames(w[1]);
                         break;
                     case "pad":
                         driver.UsePad(Frames(w[1]));
-                        yield return 2;
+                        yield return 3;
                         break;
                     case "shot":
                         driver.Shot(w[1]);
