@@ -182,6 +182,12 @@ namespace Baccarat360XV4.Tests
         public IEnumerable<int> ToCasinoRoom()
         {
             foreach (int f in ToMainMenu()) yield return f;
+            foreach (int f in EnterCasinoRoom()) yield return f;
+        }
+
+        // A on the main menu's Start.
+        public IEnumerable<int> EnterCasinoRoom()
+        {
             yield return Press(Buttons.A);
             foreach (int f in Until(() => Int("FullRoomLoadTrigger") == 1 && Int("ModeDelay") == 0, "casino room")) yield return f;
         }
@@ -252,9 +258,60 @@ namespace Baccarat360XV4.Tests
         public IEnumerable<int> ToTable(double x, double y)
         {
             foreach (int f in ToCasinoRoom()) yield return f;
+            foreach (int f in SitAt(x, y)) yield return f;
+        }
+
+        public IEnumerable<int> SitAt(double x, double y)
+        {
             foreach (int f in WalkTo(x, y)) yield return f;
             yield return Press(Buttons.A);
             foreach (int f in Until(() => Int("TableGameOn") == 1 && Int("ModeDelay") == 0, "table")) yield return f;
+        }
+
+        // At the table: chips on a row (1 Player, 2 Tie, 3 Banker), then back to Go.
+        public IEnumerable<int> Bet(int row, int chips)
+        {
+            for (int i = 0; i < row; i++)
+                yield return Stick(0, 1);
+            for (int i = 0; i < chips; i++)
+                yield return Press(Buttons.A);
+            for (int i = 0; i < row; i++)
+                yield return Stick(0, -1);
+            Is("SelectedTMenu", 0);
+        }
+
+        // A on Go deals from the deck; A then goes on (third cards, bends) until the hand is won
+        // and paid.
+        public IEnumerable<int> PlayHand(Deck deck)
+        {
+            this["RandGen1"] = deck;
+            yield return Press(Buttons.A);
+            Is("DealCardsOn", 1);
+            foreach (int f in PlayOut()) yield return f;
+        }
+
+        // A is pressed only while no card is on its way and no result stands, since A on a result
+        // clears the table; a card counts the update after it lands, so A waits a frame more.
+        public IEnumerable<int> PlayOut()
+        {
+            bool wereDown = false;
+            for (int i = 0; Int("PlayerWinOn") + Int("BankerWinOn") + Int("TieWinOn") == 0 || Int("TurnMoveChipsOn") == 1; i++)
+            {
+                Check(i < 1000, "the hand ends: player " + Int("PlayerScore") + ", banker " + Int("BankerScore") + ", third cards " + Int("P3TCardOn") + " " + Int("D3TCardOn"));
+                bool cardsDown = Number("D2TC_HPos") == 483 && Number("D2TC_VPos") == 268
+                    && (Int("P3TCardOn") == 0 || Number("P3TC_HPos") == 703 && Number("P3TC_VPos") == 472)
+                    && (Int("D3TCardOn") == 0 || Number("D3TC_HPos") == 740 && Number("D3TC_VPos") == 267);
+                bool press = cardsDown && wereDown && Int("PlayerWinOn") + Int("BankerWinOn") + Int("TieWinOn") == 0;
+                wereDown = cardsDown && !press;
+                yield return press ? Press(Buttons.A) : 1;
+            }
+        }
+
+        // A after a result clears the table for the next hand.
+        public IEnumerable<int> ClearTable()
+        {
+            yield return Press(Buttons.A);
+            Check((bool)this["ReadyForNextHand"], "the table cleared");
         }
     }
 }
