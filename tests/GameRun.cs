@@ -215,11 +215,11 @@ namespace Baccarat360XV4.Tests
                 yield return Press(count > 0 ? Buttons.DPadDown : Buttons.DPadUp);
         }
 
-        // A on an options row; the next row answers after 15 frames.
+        // A on an options row; the next row answers after 15 frames, unless options closed.
         public IEnumerable<int> Choose()
         {
             yield return Press(Buttons.A);
-            foreach (int f in Until(() => Int("OptionsDelay") == 15, "options ready")) yield return f;
+            foreach (int f in Until(() => Int("OptionsDelay") == 15 || Int("OptionsScreenOn") == 0, "options ready")) yield return f;
             yield return 2;
         }
 
@@ -265,7 +265,7 @@ namespace Baccarat360XV4.Tests
         {
             foreach (int f in WalkTo(x, y)) yield return f;
             yield return Press(Buttons.A);
-            foreach (int f in Until(() => Int("TableGameOn") == 1 && Int("ModeDelay") == 0, "table")) yield return f;
+            foreach (int f in Until(() => Int("TableGameOn") == 1 && Int("LastLevel") == 9, "table")) yield return f;
         }
 
         // At the table: chips on a row (1 Player, 2 Tie, 3 Banker), then back to Go.
