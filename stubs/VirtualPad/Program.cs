@@ -15,6 +15,9 @@ namespace VirtualPad
         {
             using (Game1 game = new Game1())
             {
+                // One update a drawn frame, so a steps file plays the same however fast this
+                // machine draws (the pad, too, changes once a drawn frame).
+                game.IsFixedTimeStep = false;
                 game.Components.Add(new PadDriver(game, Steps));
                 game.Run();
             }
