@@ -40,7 +40,8 @@ namespace Baccarat360XV4.Tests
             start.ArgumentList.Add(typeof(GameRun).Assembly.Location);
             start.ArgumentList.Add(script.Method.DeclaringType.FullName);
             start.ArgumentList.Add(script.Method.Name);
-            start.Environment["XDG_DATA_HOME"] = dataHome ?? NewDataHome();
+            string ownDataHome = dataHome == null ? NewDataHome() : null;
+            start.Environment["XDG_DATA_HOME"] = dataHome ?? ownDataHome;
             using (Process child = Process.Start(start))
             {
                 var output = child.StandardOutput.ReadToEndAsync();
@@ -48,6 +49,8 @@ namespace Baccarat360XV4.Tests
                 bool ended = child.WaitForExit(180000);
                 if (!ended)
                     child.Kill(true);
+                if (ownDataHome != null)
+                    Directory.Delete(ownDataHome, true);
                 Assert.True(ended && child.ExitCode == 0, script.Method.Name + " failed:\n" + output.Result + errors.Result);
             }
         }

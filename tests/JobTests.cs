@@ -88,6 +88,7 @@ namespace Baccarat360XV4.Tests
             string dataHome = GameRun.NewDataHome();
             GameRun.Play(SaveSettings, dataHome);
             GameRun.Play(LoadSettings, dataHome);
+            Directory.Delete(dataHome, true);
         }
 
         static IEnumerable<int> SaveSettings(Play p)

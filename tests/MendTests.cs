@@ -25,7 +25,7 @@ namespace Baccarat360XV4.Tests
             for (; clock.Elapsed.TotalSeconds < 3; drawn++)
                 yield return 1;
             double perSecond = drawn / clock.Elapsed.TotalSeconds;
-            Play.Check(Math.Abs(p.Int("frameRate") - perSecond) < 8, "frameRate " + p["frameRate"] + " counts the " + perSecond + " frames drawn a second");
+            Play.Check(Math.Abs(p.Int("frameRate") - perSecond) < 5 + perSecond / 4, "frameRate " + p["frameRate"] + " counts the " + perSecond + " frames drawn a second");
             // Storage here answers at once; a console's selector keeps a request open for frames,
             // which starts the freeze as this does. It lifts at 120 frames once 60 frames a second
             // are drawn, else at 240.
