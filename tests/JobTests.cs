@@ -330,10 +330,8 @@ namespace Baccarat360XV4.Tests
             p.Is("PChips", 5);
             p.Is("TotalMoney", 495);
             yield return p.Stick(0, -1);
-            p["RandGen1"] = new Deck(4, 3, 4, 3);
-            yield return p.Press(Buttons.A);
-            p.Is("DealCardsOn", 1);
-            foreach (int f in p.Until(() => p.Int("PlayerWinOn") == 1 && p.Int("TurnMoveChipsOn") == 0, "Player Win paid")) yield return f;
+            foreach (int f in p.PlayHand(new Deck(4, 3, 4, 3))) yield return f;
+            p.Is("PlayerWinOn", 1);
             p.Is("PlayerScore", 8);
             p.Is("BankerScore", 6);
             p.Is("TotalMoney", 505);
