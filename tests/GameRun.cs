@@ -30,28 +30,36 @@ namespace Baccarat360XV4.Tests
             return Path.Combine(dataHome, "Baccarat360XV4", "Baccarat Save", "Baccarat Save.sav");
         }
 
+        // A game that neither ends nor fails in time is run once more before the test fails: one
+        // such hang was seen on CI while the placeholder songs still ended every two seconds.
         public static void Play(Func<Play, IEnumerable<int>> script, string dataHome = null)
         {
-            ProcessStartInfo start = new ProcessStartInfo("dotnet")
+            for (int run = 1; ; run++)
             {
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            start.ArgumentList.Add(typeof(GameRun).Assembly.Location);
-            start.ArgumentList.Add(script.Method.DeclaringType.FullName);
-            start.ArgumentList.Add(script.Method.Name);
-            string ownDataHome = dataHome == null ? NewDataHome() : null;
-            start.Environment["XDG_DATA_HOME"] = dataHome ?? ownDataHome;
-            using (Process child = Process.Start(start))
-            {
-                var output = child.StandardOutput.ReadToEndAsync();
-                var errors = child.StandardError.ReadToEndAsync();
-                bool ended = child.WaitForExit(180000);
-                if (!ended)
-                    child.Kill(true);
-                if (ownDataHome != null)
-                    Directory.Delete(ownDataHome, true);
-                Assert.True(ended && child.ExitCode == 0, script.Method.Name + " failed:\n" + output.Result + errors.Result);
+                ProcessStartInfo start = new ProcessStartInfo("dotnet")
+                {
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                };
+                start.ArgumentList.Add(typeof(GameRun).Assembly.Location);
+                start.ArgumentList.Add(script.Method.DeclaringType.FullName);
+                start.ArgumentList.Add(script.Method.Name);
+                string ownDataHome = dataHome == null ? NewDataHome() : null;
+                start.Environment["XDG_DATA_HOME"] = dataHome ?? ownDataHome;
+                using (Process child = Process.Start(start))
+                {
+                    var output = child.StandardOutput.ReadToEndAsync();
+                    var errors = child.StandardError.ReadToEndAsync();
+                    bool ended = child.WaitForExit(180000);
+                    if (!ended)
+                        child.Kill(true);
+                    if (ownDataHome != null)
+                        Directory.Delete(ownDataHome, true);
+                    if (!ended && run == 1)
+                        continue;
+                    Assert.True(ended && child.ExitCode == 0, script.Method.Name + (ended ? " failed:\n" : " did not end in 180 s, twice:\n") + output.Result + errors.Result);
+                    return;
+                }
             }
         }
 
@@ -60,10 +68,19 @@ namespace Baccarat360XV4.Tests
             MethodInfo method = Type.GetType(args[0]).GetMethod(args[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             using (Game1 game = new Game1())
             {
-                game.Components.Add(new PadDriver(game, driver => (IEnumerable<int>)method.Invoke(null, new object[] { new Play(game, driver) })));
+                game.Components.Add(new PadDriver(game, driver => Marked((IEnumerable<int>)method.Invoke(null, new object[] { new Play(game, driver) }))));
                 game.Run();
             }
             return Environment.ExitCode;
+        }
+
+        // Tells, in a game that hangs, whether its script started and ended.
+        static IEnumerable<int> Marked(IEnumerable<int> script)
+        {
+            Console.WriteLine("the script starts");
+            foreach (int frames in script)
+                yield return frames;
+            Console.WriteLine("the script has ended");
         }
     }
 
