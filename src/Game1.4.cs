@@ -471,7 +471,7 @@ namespace Baccarat360XV4
                                             // Wait for the WaitHandle to become signaled.
                                             r.AsyncWaitHandle.WaitOne();
 
-                                            StorageContainer container = device.EndOpenContainer(r);
+                                            using StorageContainer container = device.EndOpenContainer(r);
 
                                             // Close the wait handle.
                                             r.AsyncWaitHandle.Close();
@@ -484,7 +484,7 @@ namespace Baccarat360XV4
                                             if (container.FileExists(filename))
                                                 container.DeleteFile(filename);
 
-                                            Stream stream = container.CreateFile(filename);
+                                            using Stream stream = container.CreateFile(filename);
 
                                             XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
                                             serializer.Serialize(stream, TData);
@@ -533,7 +533,7 @@ namespace Baccarat360XV4
                                             result.AsyncWaitHandle.WaitOne();
                                             if (device.IsConnected)
                                             {
-                                                StorageContainer container = device.EndOpenContainer(result);
+                                                using StorageContainer container = device.EndOpenContainer(result);
 
                                                 // Close the wait handle.
                                                 result.AsyncWaitHandle.Close();
@@ -555,7 +555,7 @@ namespace Baccarat360XV4
                                                 }
                                                 if (device.IsConnected)//*3-1-2012
                                                 {
-                                                    Stream stream = container.OpenFile(filename, FileMode.Open);
+                                                    using Stream stream = container.OpenFile(filename, FileMode.Open);
 
                                                     XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
 
@@ -2429,7 +2429,7 @@ namespace Baccarat360XV4
                                 // BackStop5 is the 4x4 cursor.
                                 Rectangle BackStop1 = new Rectangle((int)((RoomHPos - 2000) * TX + WOS), (int)((RoomVPos + 634) * TX + VOS), (int)(5000 * TX), (int)(20 * TX));
                                 Rectangle BackStop2 = new Rectangle((int)(RoomHPos * TX + WOS), (int)((RoomVPos + 1833) * TX + VOS), (int)(2454 * TX), (int)(667 * TX));
-                                Rectangle BackStop3 = new Rectangle((int)((RoomHPos - 600) * TX + WOS), (int)((RoomVPos + 426) * 1 + VOS), (int)(673 * TX), (int)(1607 * TX));
+                                Rectangle BackStop3 = new Rectangle((int)((RoomHPos - 600) * TX + WOS), (int)((RoomVPos + 426) * TX + VOS), (int)(673 * TX), (int)(1607 * TX));
                                 Rectangle BackStop4 = new Rectangle((int)((RoomHPos + 2387) * TX + WOS), (int)((RoomVPos + 426) * TX + VOS), (int)(667 * TX), (int)(1607 * TX));
                                 Rectangle BackStop5 = new Rectangle((int)(MoveModeMouseHPos * TX + WOS), (int)(MoveModeMouseVPos * TX + VOS), (int)(4 * TX), (int)(4 * TX));
                                 Rectangle ChangeBar1Fl1 = new Rectangle((int)((RoomHPos + 400) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
@@ -3528,7 +3528,7 @@ namespace Baccarat360XV4
                                             {
                                                 P3TC_VPos += 40.000f;
                                             }
-                                            if (P3TC_HPos > 703)
+                                            if (P3TC_HPos < 703)
                                             {
                                                 SFxCard.Play(SoundEffect.MasterVolume, 0, 0);
                                                 P3TC_HPos = 703;
@@ -3678,7 +3678,7 @@ namespace Baccarat360XV4
                                             {
                                                 D3TC_VPos += 40.000f;
                                             }
-                                            if (D3TC_HPos > 740)
+                                            if (D3TC_HPos < 740)
                                             {
                                                 SFxCard.Play(SoundEffect.MasterVolume, 0, 0);
                                                 D3TC_HPos = 740;

@@ -585,7 +585,20 @@ namespace Baccarat360XV4
                     // an empty stack.
                     if (BChips > 0 || (TurnMoveChipsOn == 1 && BankerWinOn == 1))
                     {
-                        sbObject.Draw(Chip1000, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
+                        if (ChipSize == 5)
+                            sbObject.Draw(Chip5, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
+                        if (ChipSize == 20)
+                            sbObject.Draw(Chip20, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
+                        if (ChipSize == 100)
+                            sbObject.Draw(Chip100, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
+                        if (ChipSize == 1000)
+                            sbObject.Draw(Chip1000, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
+                        if (ChipSize == 10000)
+                            sbObject.Draw(Chip10K, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
+                        if (ChipSize == 100000)
+                            sbObject.Draw(Chip100K, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
+                        if (ChipSize == 1000000)
+                            sbObject.Draw(Chip1Mil, new Rectangle((int)((((BChipsHPos)) * TX + WOS) * TTW), (int)((((BChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
                         // When BChips is 0 only the single chip from the condition above is drawn,
                         // with no stack.
                         if (BChips > 0)
@@ -615,8 +628,8 @@ namespace Baccarat360XV4
                             }
                         }
                     }
-                    // Tie follows the Banker pattern, but its single chip's texture is chosen from
-                    // ChipSize, so an unlisted ChipSize draws that chip as nothing too.
+                    // Tie follows the Banker pattern: its single chip's texture is chosen from
+                    // ChipSize too, so an unlisted ChipSize draws that chip as nothing.
                     if (TChips > 0 || (TurnMoveChipsOn == 1 && TieWinOn == 1))
                     {
                         if (ChipSize == 5)
