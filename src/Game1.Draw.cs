@@ -37,7 +37,7 @@ namespace Baccarat360XV4
                 // 64 and 36 on each side.
                 sbObject.Draw(PressA, new Rectangle((int)((((0)) * TX + WOS) * TTW), (int)((((0)) * TX + VOS) * TTH), (int)(1280 * TX * TTW), (int)(720 * TX * TTH)), Color.White);
             }
-            if (BBackOn == 1)
+            if (CalibrationScreenOn == 1)
             {
                 sbObject.Draw(BlueBackground, new Rectangle((int)((((0)) * TX + WOS) * TTW), (int)((((0)) * TX + VOS) * TTH), (int)(1280 * TX * TTW), (int)(720 * TX * TTH)), Color.White);
             }
@@ -1101,40 +1101,40 @@ namespace Baccarat360XV4
                     {
                         sbObject.Draw(SubMenu2, new Rectangle((int)((((280)) * TX + WOS) * TTW), (int)((((10)) * TX + VOS) * TTH), (int)(720 * TX * TTW), (int)(700 * TX * TTH)), Color.White);
                         // In this sub-menu the knobs are fixed at x 785 and do not move with the
-                        // values; only the numbers change. TX1 * 100 is shown with one decimal, so
-                        // 0.95 gives 95.0. B1 and B2 are shown rounded to whole numbers with group
-                        // separators.
+                        // values; only the numbers change. ScreenSizeAdjust * 100 is shown with one
+                        // decimal, so 0.95 gives 95.0. ScreenHOffset and ScreenVOffset are shown
+                        // rounded to whole numbers with group separators.
                         if (SelectOVPos == 229)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((125)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (TX1 * 100).ToString("N1"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((105)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (ScreenSizeAdjust * 100).ToString("N1"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((105)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((125)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (TX1 * 100).ToString("N1"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((105)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (ScreenSizeAdjust * 100).ToString("N1"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((105)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                         if (SelectOVPos == 304)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((205)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, B1.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((185)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenHOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((185)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((205)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, B1.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((185)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenHOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((185)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                         if (SelectOVPos == 379)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((285)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, B2.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((265)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenVOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((265)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((285)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, B2.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((265)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenVOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((265)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                         if (SelectOVPos == 529)

@@ -133,8 +133,8 @@ namespace Baccarat360XV4
 			// below is applied.
 			if (graphics.GraphicsDevice.DisplayMode.Height == 480)
 			{
-				B1 = -5.999995f;
-				TX1 = 0.2049999f;
+				ScreenHOffset = -5.999995f;
+				ScreenSizeAdjust = 0.2049999f;
 				TData.SS2 = -80.99934f;
 				TData.SS1 = 0.3349998f;
 			}

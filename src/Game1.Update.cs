@@ -260,20 +260,20 @@ namespace Baccarat360XV4
                 }
 
                 // After the start press, ScreenSizeScreenCounter counts 100 frames (about 1.7 s at
-                // 60 fps) so a pending load can restore T1000 first. Then T1000 == 1 (screen
-                // calibration already saved) goes straight to the title, and T1000 == 0 opens the
-                // calibration screen (BBackOn).
+                // 60 fps) so a pending load can restore CalibrationDone first. Then CalibrationDone
+                // == 1 (screen calibration already saved) goes straight to the title, and
+                // CalibrationDone == 0 opens the calibration screen (CalibrationScreenOn).
                 if (ScreenSizeScreenCounter == 100)
                 {
 
-                    if (T1000 == 1 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || T1000 == 1 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
+                    if (CalibrationDone == 1 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || CalibrationDone == 1 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
                     {
                         if (it3 == 0)
                             TitleScreenOn = 1;
                     }
-                    if (T1000 == 0 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || T1000 == 0 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
+                    if (CalibrationDone == 0 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || CalibrationDone == 0 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
                     {
-                        BBackOn = 1;
+                        CalibrationScreenOn = 1;
                     }
                 }
                 // The counter only advances for a signed-in player or one who chose to play
@@ -316,93 +316,94 @@ namespace Baccarat360XV4
                 //DETERMINE SCREEN MATH
                 if (TableGameOn == 1)
                 {
-                    TT3 = graphics.PreferredBackBufferWidth;
-                    TT4 = graphics.PreferredBackBufferHeight;
+                    ScreenWidth = graphics.PreferredBackBufferWidth;
+                    ScreenHeight = graphics.PreferredBackBufferHeight;
                     TTW = 1;
                     TTH = 1;
-                    // HD is the back-buffer aspect ratio plus the user's TX1 adjustment from the
-                    // screen-size options.
-                    HD = (TT3 / TT4) + TX1;
+                    // AspectRatio is the back-buffer aspect ratio plus the user's ScreenSizeAdjust
+                    // from the screen-size options.
+                    AspectRatio = (ScreenWidth / ScreenHeight) + ScreenSizeAdjust;
                     // Table layouts are authored at 1680x945. Below 1.6 the scale follows the
                     // width. For example, at 1280 wide, TX = 1280/1680 ≈ 0.762 and the layout is
                     // centred vertically by VOS.
-                    if (HD <= 1.6)
+                    if (AspectRatio <= 1.6)
                     {
-                        TX = (TT3 * 100 / 1680) / 100;
-                        VOS = ((TT4 - (945 * TX)) / 2);
-                        WOS = ((TT3 - (1680 * TX)) / 2) + B1;
+                        TX = (ScreenWidth * 100 / 1680) / 100;
+                        VOS = ((ScreenHeight - (945 * TX)) / 2);
+                        WOS = ((ScreenWidth - (1680 * TX)) / 2) + ScreenHOffset;
                     }
-                    if (HD > 1.6)
+                    if (AspectRatio > 1.6)
                     {
                         // Above 1.6 the width is first cut to a 16:9 share. For example, at
-                        // 1280x720, HD ≈ 1.7778, SB ≈ 177.77779/1.7778/100 ≈ 1.0, JK ≈ 1280, TX ≈
-                        // 0.762, and VOS = (720 - 945*0.762)/2 ≈ 0.
-                        SB = ((177.77779f / HD) / 100);
-                        JK = SB * TT3;
-                        TX = (JK * 100 / 1680) / 100;
-                        VOS = ((TT4 - (945 * TX)) / 2);
-                        WOS = ((TT3 - (1680 * TX)) / 2) + B1;
+                        // 1280x720, AspectRatio ≈ 1.7778, WidthShare ≈ 177.77779/1.7778/100 ≈ 1.0,
+                        // SharedWidth ≈ 1280, TX ≈ 0.762, and VOS = (720 - 945*0.762)/2 ≈ 0.
+                        WidthShare = ((177.77779f / AspectRatio) / 100);
+                        SharedWidth = WidthShare * ScreenWidth;
+                        TX = (SharedWidth * 100 / 1680) / 100;
+                        VOS = ((ScreenHeight - (945 * TX)) / 2);
+                        WOS = ((ScreenWidth - (1680 * TX)) / 2) + ScreenHOffset;
                     }
                 }
                 else
                 {
-                    TT3 = graphics.PreferredBackBufferWidth;
-                    TT4 = graphics.PreferredBackBufferHeight;
+                    ScreenWidth = graphics.PreferredBackBufferWidth;
+                    ScreenHeight = graphics.PreferredBackBufferHeight;
                     TTW = 1;
                     TTH = 1;
-                    HD = (TT3 / TT4) + TX1;
-                    // HD is truncated to five decimals so that an exact 16:9 display (1.777777...)
-                    // becomes 1.77777 and takes the first branch, which sets TX = 1 at 1280 wide
-                    // with no horizontal offset.
-                    HD = (int)((HD * 100000)) / (float)100000;
-                    if (HD <= 1.77777)
+                    AspectRatio = (ScreenWidth / ScreenHeight) + ScreenSizeAdjust;
+                    // AspectRatio is truncated to five decimals so that an exact 16:9 display
+                    // (1.777777...) becomes 1.77777 and takes the first branch, which sets TX = 1
+                    // at 1280 wide with no horizontal offset.
+                    AspectRatio = (int)((AspectRatio * 100000)) / (float)100000;
+                    if (AspectRatio <= 1.77777)
                     {
-                        // Menu art is authored at 1280x720. B2 shifts the image vertically and B1
-                        // shifts it horizontally; both are user calibration offsets.
-                        TX = (TT3 * 100 / 1280) / 100;
-                        VOS = ((TT4 - (720 * TX)) / 2) + B2;
-                        WOS = 0 + B1;
+                        // Menu art is authored at 1280x720. ScreenVOffset shifts the image
+                        // vertically and ScreenHOffset shifts it horizontally; both are user
+                        // calibration offsets.
+                        TX = (ScreenWidth * 100 / 1280) / 100;
+                        VOS = ((ScreenHeight - (720 * TX)) / 2) + ScreenVOffset;
+                        WOS = 0 + ScreenHOffset;
                     }
-                    if (HD > 1.77777)
+                    if (AspectRatio > 1.77777)
                     {
                         // On displays wider than 16:9, the width is scaled down to a 16:9 share
                         // and the image is centred with WOS.
-                        SB = ((177.77701f / HD) / 100);
-                        JK = SB * TT3;
-                        TX = (JK * 100 / 1280) / 100;
-                        VOS = ((TT4 - (720 * TX)) / 2) + B2;
-                        WOS = ((TT3 - (1280 * TX)) / 2) + B1;
+                        WidthShare = ((177.77701f / AspectRatio) / 100);
+                        SharedWidth = WidthShare * ScreenWidth;
+                        TX = (SharedWidth * 100 / 1280) / 100;
+                        VOS = ((ScreenHeight - (720 * TX)) / 2) + ScreenVOffset;
+                        WOS = ((ScreenWidth - (1280 * TX)) / 2) + ScreenHOffset;
                     }
                 }
 
-                // Calibration screen. Up and down change TX1 by 0.005 per frame held (up lowers
-                // it); left and right move B1 by 0.1 per frame. The values change continuously
-                // while held, not once per press.
-                if (BBackOn == 1)
+                // Calibration screen. Up and down change ScreenSizeAdjust by 0.005 per frame held
+                // (up lowers it); left and right move ScreenHOffset by 0.1 per frame. The values
+                // change continuously while held, not once per press.
+                if (CalibrationScreenOn == 1)
                 {
                     if (gamepadstate1.IsButtonDown(Buttons.DPadUp) || gamepadstate1.ThumbSticks.Left.Y > 0.2f)
                     {
-                        TX1 = TX1 - .005f;
+                        ScreenSizeAdjust = ScreenSizeAdjust - .005f;
                     }
                     if (gamepadstate1.IsButtonDown(Buttons.DPadDown) || gamepadstate1.ThumbSticks.Left.Y < -0.2f)
                     {
-                        TX1 = TX1 + .005f;
+                        ScreenSizeAdjust = ScreenSizeAdjust + .005f;
                     }
                     if (gamepadstate1.IsButtonDown(Buttons.DPadRight) || gamepadstate1.ThumbSticks.Left.X > 0.2f)
                     {
-                        B1 = B1 + .1f;
+                        ScreenHOffset = ScreenHOffset + .1f;
                     }
                     if (gamepadstate1.IsButtonDown(Buttons.DPadLeft) || gamepadstate1.ThumbSticks.Left.X < -0.2f)
                     {
-                        B1 = B1 - .1f;
+                        ScreenHOffset = ScreenHOffset - .1f;
                     }
-                    // Start accepts the calibration. T1000 = 1 marks it done, so later boots skip
-                    // this screen, and a save is started through the storage selector when a
-                    // profile is signed in.
+                    // Start accepts the calibration. CalibrationDone = 1 marks it done, so later
+                    // boots skip this screen, and a save is started through the storage selector
+                    // when a profile is signed in.
                     if (GamePad.GetState(PlayerIndexT1).Buttons.Start == ButtonState.Pressed)
                     {
-                        BBackOn = 0;
-                        T1000 = 1;
+                        CalibrationScreenOn = 0;
+                        CalibrationDone = 1;
                         if (Gamer.SignedInGamers[PlayerIndexT1] != null && !Guide.IsVisible && !GameSaveRequested)
                         {
                             GameSaveRequested = true;
@@ -425,12 +426,12 @@ namespace Baccarat360XV4
                     // that shrinks and shifts the image instead of zero offsets.
                     if (GamePad.GetState(PlayerIndexT1).Buttons.Y == ButtonState.Pressed)
                     {
-                        TX1 = 0;
-                        B1 = 0;
+                        ScreenSizeAdjust = 0;
+                        ScreenHOffset = 0;
                         if (graphics.GraphicsDevice.DisplayMode.Height == 480)//for normal tv's
                         {
-                            B1 = -80.99934f;
-                            TX1 = 0.3349998f;
+                            ScreenHOffset = -80.99934f;
+                            ScreenSizeAdjust = 0.3349998f;
                         }
                     }
                 }
@@ -456,10 +457,10 @@ namespace Baccarat360XV4
                                         // NS4–NS5 are the audio switches, NS6 is the music volume
                                         // and NS7 is the effects volume. The load code must read
                                         // them back in the same mapping.
-                                        TData.T1001 = T1000;
-                                        TData.NS1 = TX1;
-                                        TData.NS2 = B1;
-                                        TData.NS3 = B2;
+                                        TData.T1001 = CalibrationDone;
+                                        TData.NS1 = ScreenSizeAdjust;
+                                        TData.NS2 = ScreenHOffset;
+                                        TData.NS3 = ScreenVOffset;
                                         TData.NS4 = SoundFXOn;
                                         TData.NS5 = MusicOn;
                                         TData.NS6 = MediaPlayer.Volume;
@@ -571,10 +572,10 @@ namespace Baccarat360XV4
                                     // settings in place.
                                     if (device.IsConnected)//*3-1-2012
                                     {
-                                        T1000 = TData.T1001;
-                                        TX1 = TData.NS1;
-                                        B1 = TData.NS2;
-                                        B2 = TData.NS3;
+                                        CalibrationDone = TData.T1001;
+                                        ScreenSizeAdjust = TData.NS1;
+                                        ScreenHOffset = TData.NS2;
+                                        ScreenVOffset = TData.NS3;
                                         SoundFXOn = TData.NS4;
                                         MusicOn = TData.NS5;
                                         MediaPlayer.Volume = TData.NS6;
@@ -1669,9 +1670,9 @@ namespace Baccarat360XV4
                                         SFxMenu.Play(SoundEffect.MasterVolume, 0, 0);
                                         // The current calibration is snapshotted so Back or Cancel
                                         // in the screen-size submenu can restore it.
-                                        TX1saved = TX1;
-                                        B1saved = B1;
-                                        B2saved = B2;
+                                        ScreenSizeAdjustSaved = ScreenSizeAdjust;
+                                        ScreenHOffsetSaved = ScreenHOffset;
+                                        ScreenVOffsetSaved = ScreenVOffset;
                                         OptionsSubMenu = 2;
                                         OptionsDelay = 0;
                                     }
@@ -2148,9 +2149,9 @@ namespace Baccarat360XV4
                                         SFxMenu.Play(SoundEffect.MasterVolume, 0, 0);
                                         // Back from the screen-size submenu discards changes by
                                         // restoring the snapshot taken on entry.
-                                        TX1 = TX1saved;
-                                        B1 = B1saved;
-                                        B2 = B2saved;
+                                        ScreenSizeAdjust = ScreenSizeAdjustSaved;
+                                        ScreenHOffset = ScreenHOffsetSaved;
+                                        ScreenVOffset = ScreenVOffsetSaved;
                                         OptionsSubMenu = 0;
                                         OptionsDelay = 0;
                                     }
@@ -2229,63 +2230,64 @@ namespace Baccarat360XV4
                                 }
                             }
 
-                            // Rows 229, 304 and 379 adjust TX1, B1 and B2 continuously while held.
-                            // Right lowers TX1, which raises the scale because HD drops.
+                            // Rows 229, 304 and 379 adjust ScreenSizeAdjust, ScreenHOffset and
+                            // ScreenVOffset continuously while held. Right lowers ScreenSizeAdjust,
+                            // which raises the scale because AspectRatio drops.
                             if (SelectOVPos == 229 && OptionsDelay == 15 && OptionsSubMenu == 2)
                             {
                                 if (gamepadstate1.ThumbSticks.Left.X > 0.2f)
                                 {
-                                    TX1 = TX1 - .005f;
+                                    ScreenSizeAdjust = ScreenSizeAdjust - .005f;
                                 }
                                 if (gamepadstate1.ThumbSticks.Left.X < -0.2f)
                                 {
-                                    TX1 = TX1 + .005f;
+                                    ScreenSizeAdjust = ScreenSizeAdjust + .005f;
                                 }
                                 if (gamepadstate1.IsButtonDown(Buttons.DPadRight))
                                 {
-                                    TX1 = TX1 - .005f;
+                                    ScreenSizeAdjust = ScreenSizeAdjust - .005f;
                                 }
                                 if (gamepadstate1.IsButtonDown(Buttons.DPadLeft))
                                 {
-                                    TX1 = TX1 + .005f;
+                                    ScreenSizeAdjust = ScreenSizeAdjust + .005f;
                                 }
                             }
                             if (SelectOVPos == 304 && OptionsDelay == 15 && OptionsSubMenu == 2)
                             {
                                 if (gamepadstate1.ThumbSticks.Left.X > 0.2f)
                                 {
-                                    B1 = B1 + .1f;
+                                    ScreenHOffset = ScreenHOffset + .1f;
                                 }
                                 if (gamepadstate1.ThumbSticks.Left.X < -0.2f)
                                 {
-                                    B1 = B1 - .1f;
+                                    ScreenHOffset = ScreenHOffset - .1f;
                                 }
                                 if (gamepadstate1.IsButtonDown(Buttons.DPadRight))
                                 {
-                                    B1 = B1 + .1f;
+                                    ScreenHOffset = ScreenHOffset + .1f;
                                 }
                                 if (gamepadstate1.IsButtonDown(Buttons.DPadLeft))
                                 {
-                                    B1 = B1 - .1f;
+                                    ScreenHOffset = ScreenHOffset - .1f;
                                 }
                             }
                             if (SelectOVPos == 379 && OptionsDelay == 15 && OptionsSubMenu == 2)
                             {
                                 if (gamepadstate1.ThumbSticks.Left.X > 0.2f)
                                 {
-                                    B2 = B2 + .1f;
+                                    ScreenVOffset = ScreenVOffset + .1f;
                                 }
                                 if (gamepadstate1.ThumbSticks.Left.X < -0.2f)
                                 {
-                                    B2 = B2 - .1f;
+                                    ScreenVOffset = ScreenVOffset - .1f;
                                 }
                                 if (gamepadstate1.IsButtonDown(Buttons.DPadRight))
                                 {
-                                    B2 = B2 + .1f;
+                                    ScreenVOffset = ScreenVOffset + .1f;
                                 }
                                 if (gamepadstate1.IsButtonDown(Buttons.DPadLeft))
                                 {
-                                    B2 = B2 - .1f;
+                                    ScreenVOffset = ScreenVOffset - .1f;
                                 }
                             }
 
@@ -2296,9 +2298,9 @@ namespace Baccarat360XV4
                                     if (gamepadstate2.IsButtonUp(Buttons.A))
                                     {
                                         SFxMenu.Play(SoundEffect.MasterVolume, 0, 0);
-                                        TX1 = TX1saved;
-                                        B1 = B1saved;
-                                        B2 = B2saved;
+                                        ScreenSizeAdjust = ScreenSizeAdjustSaved;
+                                        ScreenHOffset = ScreenHOffsetSaved;
+                                        ScreenVOffset = ScreenVOffsetSaved;
                                         OptionsSubMenu = 0;
                                         OptionsDelay = 0;
                                     }
@@ -2314,9 +2316,9 @@ namespace Baccarat360XV4
                                         SFxMenu.Play(SoundEffect.MasterVolume, 0, 0);
                                         // Reset zeroes the offsets but stays in the submenu. They
                                         // are only kept if the player then accepts at 679.
-                                        TX1 = 0;
-                                        B1 = 0;
-                                        B2 = 0;
+                                        ScreenSizeAdjust = 0;
+                                        ScreenHOffset = 0;
+                                        ScreenVOffset = 0;
                                         OptionsDelay = 0;
                                     }
                                 }
@@ -2338,9 +2340,9 @@ namespace Baccarat360XV4
                                         }
                                         // Accept makes the current offsets the new snapshot, so a
                                         // later Back keeps them.
-                                        TX1saved = TX1;
-                                        B1saved = B1;
-                                        B2saved = B2;
+                                        ScreenSizeAdjustSaved = ScreenSizeAdjust;
+                                        ScreenHOffsetSaved = ScreenHOffset;
+                                        ScreenVOffsetSaved = ScreenVOffset;
                                         SelectOVPos = 529;
                                         OptionsSubMenu = 0;
                                         OptionsDelay = 0;

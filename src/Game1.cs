@@ -46,9 +46,9 @@ namespace Baccarat360XV4
         int DesignedResVPos;
         float AButtonSize;
         float DPSize;
-        float TX1saved;
-        float B1saved;
-        float B2saved;
+        float ScreenSizeAdjustSaved;
+        float ScreenHOffsetSaved;
+        float ScreenVOffsetSaved;
         float DPSizesaved;
         int dpadHPossaved;
         int dpadVPossaved;
@@ -170,10 +170,10 @@ namespace Baccarat360XV4
         int NotSOn;
         Texture2D NotS;
 
-        int T1000;
+        int CalibrationDone;
 
         Texture2D BlueBackground;
-        int BBackOn;
+        int CalibrationScreenOn;
 
         Texture2D PressA;
         int PressAOn;
@@ -187,15 +187,15 @@ namespace Baccarat360XV4
         float WOS;
         float VOS;
         float TX;
-        float HD;
-        float SB;
-        float JK;
-        float TT3;
-        float TT4;
-        float TX1;
+        float AspectRatio;
+        float WidthShare;
+        float SharedWidth;
+        float ScreenWidth;
+        float ScreenHeight;
+        float ScreenSizeAdjust;
         float TX2;
-        float B1;
-        float B2;
+        float ScreenHOffset;
+        float ScreenVOffset;
         float TTH;
         float TTW;
 

@@ -23,7 +23,7 @@ namespace Baccarat360XV4.Tests
             p.Is("PressAOn", 0);
             p.Is("PlayerIndexT1", PlayerIndex.One);
             p.Is("NotSOn", 0);
-            foreach (int f in p.Until(() => p.Int("BBackOn") == 1, "calibration on a first start")) yield return f;
+            foreach (int f in p.Until(() => p.Int("CalibrationScreenOn") == 1, "calibration on a first start")) yield return f;
             yield return p.Press(Buttons.Start);
             p.Is("TitleScreenOn", 1);
             p.Is("GameOn", 0);
@@ -45,13 +45,13 @@ namespace Baccarat360XV4.Tests
             p.Is("NotSOn", 1);
             p.Is("NewNotSInSwitch", 1);
             yield return 150;
-            p.Is("BBackOn", 0);
+            p.Is("CalibrationScreenOn", 0);
             yield return p.Hold(Buttons.B, 5);
             p.Is("Not1", 1);
             p.Is("NewNotSInSwitch", 0);
-            foreach (int f in p.Until(() => p.Int("BBackOn") == 1, "calibration")) yield return f;
+            foreach (int f in p.Until(() => p.Int("CalibrationScreenOn") == 1, "calibration")) yield return f;
             yield return p.Press(Buttons.Start);
-            p.Is("T1000", 1);
+            p.Is("CalibrationDone", 1);
             p.Is("TitleScreenOn", 1);
             yield return 5;
             Play.Check(!File.Exists(Play.SaveFile), "no save for an unsigned player");
@@ -64,22 +64,22 @@ namespace Baccarat360XV4.Tests
         {
             foreach (int f in p.PadConnected(PlayerIndex.One)) yield return f;
             yield return p.Press(Buttons.A);
-            foreach (int f in p.Until(() => p.Int("BBackOn") == 1, "calibration")) yield return f;
+            foreach (int f in p.Until(() => p.Int("CalibrationScreenOn") == 1, "calibration")) yield return f;
             yield return p.Hold(Buttons.DPadDown, 10);
             yield return p.Hold(Buttons.DPadRight, 10);
-            Play.Check(p.Number("TX1") > 0 && p.Number("B1") > 0, "down and right raise TX1 and B1");
+            Play.Check(p.Number("ScreenSizeAdjust") > 0 && p.Number("ScreenHOffset") > 0, "down and right raise ScreenSizeAdjust and ScreenHOffset");
             yield return p.Press(Buttons.Y);
-            p.Is("TX1", 0f);
-            p.Is("B1", 0f);
+            p.Is("ScreenSizeAdjust", 0f);
+            p.Is("ScreenHOffset", 0f);
             yield return p.Stick(0, 1);
             yield return p.Stick(-1, 0);
-            Play.Check(p.Number("TX1") < 0 && p.Number("B1") < 0, "the stick lowers TX1 and B1");
+            Play.Check(p.Number("ScreenSizeAdjust") < 0 && p.Number("ScreenHOffset") < 0, "the stick lowers ScreenSizeAdjust and ScreenHOffset");
             yield return p.Press(Buttons.Start);
-            p.Is("BBackOn", 0);
-            p.Is("T1000", 1);
+            p.Is("CalibrationScreenOn", 0);
+            p.Is("CalibrationDone", 1);
             p.Is("TitleScreenOn", 1);
             Game1.SaveGameData saved = Play.ReadSave();
-            Play.Check(saved.T1001 == 1 && saved.NS1 == (float)p["TX1"] && saved.NS2 == (float)p["B1"], "the calibration saved");
+            Play.Check(saved.T1001 == 1 && saved.NS1 == (float)p["ScreenSizeAdjust"] && saved.NS2 == (float)p["ScreenHOffset"], "the calibration saved");
         }
 
         [Fact]
@@ -94,9 +94,9 @@ namespace Baccarat360XV4.Tests
         static IEnumerable<int> SaveSettings(Play p)
         {
             foreach (int f in p.ToMainMenu()) yield return f;
-            p["TX1"] = 0.02f;
-            p["B1"] = 3f;
-            p["B2"] = -2f;
+            p["ScreenSizeAdjust"] = 0.02f;
+            p["ScreenHOffset"] = 3f;
+            p["ScreenVOffset"] = -2f;
             p["SoundFXOn"] = 0;
             p["MusicOn"] = 0;
             MediaPlayer.Volume = 0.3f;
@@ -115,12 +115,12 @@ namespace Baccarat360XV4.Tests
         {
             foreach (int f in p.PadConnected(PlayerIndex.One)) yield return f;
             yield return p.Press(Buttons.A);
-            foreach (int f in p.Until(() => p.Int("TitleScreenOn") == 1 || p.Int("BBackOn") == 1, "title")) yield return f;
+            foreach (int f in p.Until(() => p.Int("TitleScreenOn") == 1 || p.Int("CalibrationScreenOn") == 1, "title")) yield return f;
             p.Is("TitleScreenOn", 1);
-            p.Is("T1000", 1);
-            p.Is("TX1", 0.02f);
-            p.Is("B1", 3f);
-            p.Is("B2", -2f);
+            p.Is("CalibrationDone", 1);
+            p.Is("ScreenSizeAdjust", 0.02f);
+            p.Is("ScreenHOffset", 3f);
+            p.Is("ScreenVOffset", -2f);
             p.Is("SoundFXOn", 0);
             p.Is("MusicOn", 0);
             Play.Check(Math.Abs(MediaPlayer.Volume - 0.3f) < 0.001 && Math.Abs(SoundEffect.MasterVolume - 0.7f) < 0.001, "the volumes loaded");
@@ -222,21 +222,21 @@ namespace Baccarat360XV4.Tests
             foreach (int f in p.Choose()) yield return f;
             p.Is("OptionsSubMenu", 2);
             yield return p.Hold(Buttons.DPadRight, 10);
-            Play.Check(p.Number("B1") > 0, "right moves B1");
+            Play.Check(p.Number("ScreenHOffset") > 0, "right moves ScreenHOffset");
             yield return p.Press(Buttons.Back);
             p.Is("OptionsSubMenu", 0);
-            p.Is("B1", 0f);
+            p.Is("ScreenHOffset", 0f);
             yield return 16;
             foreach (int f in p.Choose()) yield return f;
             foreach (int f in p.Rows(-1)) yield return f;
             yield return p.Hold(Buttons.DPadRight, 10);
             foreach (int f in p.Rows(2)) yield return f;
             yield return p.Hold(Buttons.DPadLeft, 10);
-            Play.Check(p.Number("TX1") < 0 && p.Number("B2") < 0, "TX1 and B2 change, were " + p["TX1"] + " and " + p["B2"]);
+            Play.Check(p.Number("ScreenSizeAdjust") < 0 && p.Number("ScreenVOffset") < 0, "ScreenSizeAdjust and ScreenVOffset change, were " + p["ScreenSizeAdjust"] + " and " + p["ScreenVOffset"]);
             foreach (int f in p.Rows(2)) yield return f;
             p.Is("SelectOVPos", 604);
             foreach (int f in p.Choose()) yield return f;
-            Play.Check(p.Number("TX1") == 0 && p.Number("B1") == 0 && p.Number("B2") == 0, "reset zeroes them");
+            Play.Check(p.Number("ScreenSizeAdjust") == 0 && p.Number("ScreenHOffset") == 0 && p.Number("ScreenVOffset") == 0, "reset zeroes them");
             foreach (int f in p.Rows(-3)) yield return f;
             yield return p.Hold(Buttons.DPadRight, 10);
             foreach (int f in p.Rows(4)) yield return f;
@@ -244,7 +244,7 @@ namespace Baccarat360XV4.Tests
             foreach (int f in p.Choose()) yield return f;
             p.Is("OptionsSubMenu", 0);
             yield return 2;
-            Play.Check(Play.ReadSave().NS2 == (float)p["B1"] && p.Number("B1") > 0, "accept saves B1");
+            Play.Check(Play.ReadSave().NS2 == (float)p["ScreenHOffset"] && p.Number("ScreenHOffset") > 0, "accept saves ScreenHOffset");
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace Baccarat360XV4.Tests
         {
             foreach (int f in p.PadConnected(PlayerIndex.One)) yield return f;
             yield return p.Press(Buttons.A);
-            foreach (int f in p.Until(() => p.Int("BBackOn") == 1, "calibration")) yield return f;
+            foreach (int f in p.Until(() => p.Int("CalibrationScreenOn") == 1, "calibration")) yield return f;
             // frameRate is the frames drawn in the last second: the script runs once a drawn frame.
             Stopwatch clock = Stopwatch.StartNew();
             int drawn = 0;
@@ -73,7 +73,7 @@ namespace Baccarat360XV4.Tests
             foreach (int f in p.PadConnected(PlayerIndex.Two)) yield return f;
             yield return p.Press(Buttons.A);
             yield return p.Hold(Buttons.B, 3);
-            foreach (int f in p.Until(() => p.Int("BBackOn") == 1, "calibration")) yield return f;
+            foreach (int f in p.Until(() => p.Int("CalibrationScreenOn") == 1, "calibration")) yield return f;
             yield return p.Press(Buttons.Start);
             foreach (int f in p.Until(() => p.Int("MainScreenOn") == 1 && p.Int("GameOn") == 1 && p.Int("TitleScreenOn") == 0, "main menu", 600)) yield return f;
             foreach (int f in p.OpenOptions()) yield return f;
