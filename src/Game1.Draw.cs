@@ -1190,20 +1190,20 @@ namespace Baccarat360XV4
 
             // The fractional design values stay doubles until the final (int) cast. With TX 1, WOS
             // 0 and TTW 1, x 284.444 becomes 284 and width 711.111 becomes 711.
-            if (it3 == 1)
+            if (StorageFreezeOn == 1)
                 sbObject.Draw(saveload, new Rectangle((int)((((284.44444444444446)) * TX + WOS) * TTW), (int)((((288d)) * TX + VOS) * TTH), (int)(711.1111111111111 * TX * TTW), (int)(268d * TX * TTH)), Color.White);
-            // Draw writes NewNotSInSwitch every frame: 1 only on frames where this notice was
+            // Draw writes NotSignedInNoticeOn every frame: 1 only on frames where this notice was
             // drawn, 0 otherwise, so it reflects the last drawn frame. The framework can skip Draw
             // calls when a fixed-time-step game runs behind, and the flag then keeps its older
             // value.
-            if (NotSOn == 1 && Not1 == 0)
+            if (NotSignedInOn == 1 && PlayUnsignedOn == 0)
             {
                 sbObject.Draw(NotS, new Rectangle((int)((((275.55555555555554)) * TX + WOS) * TTW), (int)((((120d)) * TX + VOS) * TTH), (int)(711.1111111111111 * TX * TTW), (int)(480d * TX * TTH)), Color.White);
-                NewNotSInSwitch = 1;
+                NotSignedInNoticeOn = 1;
             }
 
             else
-                NewNotSInSwitch = 0;
+                NotSignedInNoticeOn = 0;
 
             // This uses the same rectangle as the save notice and comes after it, so when both are
             // up this one is on top.

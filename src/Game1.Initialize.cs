@@ -25,7 +25,7 @@ namespace Baccarat360XV4
 			Components.Add(new GamerServicesComponent(this));
 		}
 
-		int iii1 = 0;
+		int LoadSelectorOn = 0;
 		bool GameSaveRequested = false;
 		int frameRate = 0;
 		int frameCounter = 0;
@@ -135,8 +135,8 @@ namespace Baccarat360XV4
 			{
 				ScreenHOffset = -5.999995f;
 				ScreenSizeAdjust = 0.2049999f;
-				TData.SS2 = -80.99934f;
-				TData.SS1 = 0.3349998f;
+				SaveData.SS2 = -80.99934f;
+				SaveData.SS1 = 0.3349998f;
 			}
 			// The back buffer is fixed at 1280x720, and the screen positions here assume that
 			// size.

@@ -102,10 +102,10 @@ namespace Baccarat360XV4
             }
             if (Guide.IsVisible == false)
             {
-                // it3 is 1 while a storage operation is settling (see the end of Update). While it
-                // is set, the pad state is not sampled, so presses made during the storage dialog
-                // are not acted on in game.
-                if (it3 == 0)
+                // StorageFreezeOn is 1 while a storage operation is settling (see the end of
+                // Update). While it is set, the pad state is not sampled, so presses made during
+                // the storage dialog are not acted on in game.
+                if (StorageFreezeOn == 0)
                     gamepadstate1 = GamePad.GetState(PlayerIndexT1);
                 keystate1 = Keyboard.GetState();
                 // Rumble runs for 10 frames after RumbleOn is set, then RumbleC resets so the next
@@ -230,31 +230,32 @@ namespace Baccarat360XV4
                     }
                 }
 
-                // Once a controller owns the game, NotSOn tracks every frame whether that
+                // Once a controller owns the game, NotSignedInOn tracks every frame whether that
                 // controller's profile is signed in, so signing out mid-game is noticed.
                 if (PressAOn == 0)
                 {
 
                     if (Gamer.SignedInGamers[PlayerIndexT1] == null)
                     {
-                        NotSOn = 1;
+                        NotSignedInOn = 1;
                     }
                     if (Gamer.SignedInGamers[PlayerIndexT1] != null)
                     {
-                        NotSOn = 0;
+                        NotSignedInOn = 0;
                     }
                 }
 
-                // Holding B across two consecutive frames while not signed in sets Not1. That lets
-                // the game continue unsigned, and from then on saving and loading are skipped.
-                if (NotSOn == 1 && Not1 == 0)
+                // Holding B across two consecutive frames while not signed in sets PlayUnsignedOn.
+                // That lets the game continue unsigned, and from then on saving and loading are
+                // skipped.
+                if (NotSignedInOn == 1 && PlayUnsignedOn == 0)
                 {
                     if (gamepadstate1.IsButtonDown(Buttons.B))
                     {
                         if (gamepadstate2.IsButtonDown(Buttons.B))
                         {
-                            NotSOn = 1;
-                            Not1 = 1;
+                            NotSignedInOn = 1;
+                            PlayUnsignedOn = 1;
                         }
                     }
                 }
@@ -266,19 +267,19 @@ namespace Baccarat360XV4
                 if (ScreenSizeScreenCounter == 100)
                 {
 
-                    if (CalibrationDone == 1 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || CalibrationDone == 1 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
+                    if (CalibrationDone == 1 && PressAOn == 0 && PlayUnsignedOn == 1 && LastLevel == 0 || CalibrationDone == 1 && PressAOn == 0 && NotSignedInOn == 0 && LastLevel == 0)
                     {
-                        if (it3 == 0)
+                        if (StorageFreezeOn == 0)
                             TitleScreenOn = 1;
                     }
-                    if (CalibrationDone == 0 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || CalibrationDone == 0 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
+                    if (CalibrationDone == 0 && PressAOn == 0 && PlayUnsignedOn == 1 && LastLevel == 0 || CalibrationDone == 0 && PressAOn == 0 && NotSignedInOn == 0 && LastLevel == 0)
                     {
                         CalibrationScreenOn = 1;
                     }
                 }
                 // The counter only advances for a signed-in player or one who chose to play
-                // unsigned (Not1), and it stops at 100.
-                if (PressAOn == 0 && ScreenSizeScreenCounter < 100 && Not1 == 1 || PressAOn == 0 && ScreenSizeScreenCounter < 100 && NotSOn == 0)
+                // unsigned (PlayUnsignedOn), and it stops at 100.
+                if (PressAOn == 0 && ScreenSizeScreenCounter < 100 && PlayUnsignedOn == 1 || PressAOn == 0 && ScreenSizeScreenCounter < 100 && NotSignedInOn == 0)
                 {
                     ScreenSizeScreenCounter += 1;
                 }
@@ -436,7 +437,7 @@ namespace Baccarat360XV4
                     }
                 }
 
-                if (NotSOn == 0)
+                if (NotSignedInOn == 0)
                 {
                     if (Gamer.SignedInGamers[PlayerIndexT1] != null)
                     {
@@ -452,19 +453,19 @@ namespace Baccarat360XV4
                                 {
                                     if (device.IsConnected)
                                     {
-                                        // TData fields map as follows: T1001 is the
+                                        // SaveData fields map as follows: T1001 is the
                                         // calibration-done flag, NS1–NS3 are the screen offsets,
                                         // NS4–NS5 are the audio switches, NS6 is the music volume
                                         // and NS7 is the effects volume. The load code must read
                                         // them back in the same mapping.
-                                        TData.T1001 = CalibrationDone;
-                                        TData.NS1 = ScreenSizeAdjust;
-                                        TData.NS2 = ScreenHOffset;
-                                        TData.NS3 = ScreenVOffset;
-                                        TData.NS4 = SoundFXOn;
-                                        TData.NS5 = MusicOn;
-                                        TData.NS6 = MediaPlayer.Volume;
-                                        TData.NS7 = SoundEffect.MasterVolume;
+                                        SaveData.T1001 = CalibrationDone;
+                                        SaveData.NS1 = ScreenSizeAdjust;
+                                        SaveData.NS2 = ScreenHOffset;
+                                        SaveData.NS3 = ScreenVOffset;
+                                        SaveData.NS4 = SoundFXOn;
+                                        SaveData.NS5 = MusicOn;
+                                        SaveData.NS6 = MediaPlayer.Volume;
+                                        SaveData.NS7 = SoundEffect.MasterVolume;
                                         if (device.IsConnected)
                                         {
                                             IAsyncResult r = device.BeginOpenContainer("Baccarat Save", null, null);
@@ -488,7 +489,7 @@ namespace Baccarat360XV4
                                             using Stream stream = container.CreateFile(filename);
 
                                             XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
-                                            serializer.Serialize(stream, TData);
+                                            serializer.Serialize(stream, SaveData);
 
                                             stream.Close();
                                             container.Dispose();
@@ -504,24 +505,24 @@ namespace Baccarat360XV4
                             GameSaveRequested = false;
                         }
 
-                        // Loading is split across frames. The selector is started once (iii1 = 1),
-                        // then polled each frame until IsCompleted, so the game keeps drawing
-                        // while it is open.
+                        // Loading is split across frames. The selector is started once
+                        // (LoadSelectorOn = 1), then polled each frame until IsCompleted, so the
+                        // game keeps drawing while it is open.
                         if (GameLoadRequested)
                         {
                             try
                             {
 
-                                if (iii1 == 0)
+                                if (LoadSelectorOn == 0)
                                 {
                                     result = StorageDevice.BeginShowSelector(PlayerIndexT1, null, null);
 
-                                    iii1 = 1;
+                                    LoadSelectorOn = 1;
                                 }
 
                                 if (result.IsCompleted)
                                 {
-                                    iii1 = 0;
+                                    LoadSelectorOn = 0;
 
                                     device = StorageDevice.EndShowSelector(result);
                                     if (device != null && device.IsConnected)
@@ -560,7 +561,7 @@ namespace Baccarat360XV4
 
                                                     XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
 
-                                                    TData = (SaveGameData)serializer.Deserialize(stream);
+                                                    SaveData = (SaveGameData)serializer.Deserialize(stream);
                                                     stream.Close();
                                                     container.Dispose();
                                                 }
@@ -572,14 +573,14 @@ namespace Baccarat360XV4
                                     // settings in place.
                                     if (device.IsConnected)//*3-1-2012
                                     {
-                                        CalibrationDone = TData.T1001;
-                                        ScreenSizeAdjust = TData.NS1;
-                                        ScreenHOffset = TData.NS2;
-                                        ScreenVOffset = TData.NS3;
-                                        SoundFXOn = TData.NS4;
-                                        MusicOn = TData.NS5;
-                                        MediaPlayer.Volume = TData.NS6;
-                                        SoundEffect.MasterVolume = TData.NS7;
+                                        CalibrationDone = SaveData.T1001;
+                                        ScreenSizeAdjust = SaveData.NS1;
+                                        ScreenHOffset = SaveData.NS2;
+                                        ScreenVOffset = SaveData.NS3;
+                                        SoundFXOn = SaveData.NS4;
+                                        MusicOn = SaveData.NS5;
+                                        MediaPlayer.Volume = SaveData.NS6;
+                                        SoundEffect.MasterVolume = SaveData.NS7;
                                     }
 
 
@@ -595,7 +596,7 @@ namespace Baccarat360XV4
                 }
 
                 //*******MENU ON/OFF*********
-                if (GameOn == 1 && NewNotSInSwitch == 0)
+                if (GameOn == 1 && NotSignedInNoticeOn == 0)
                 {
                     // Start toggles the options screen from anywhere in the game. OptionsDelay
                     // must have reached 15 (15 frames since the last options action) before
@@ -3875,41 +3876,41 @@ namespace Baccarat360XV4
 
                 // The previous-frame pad state is taken at the end of Update, so edge checks in
                 // the next frame compare against this frame.
-                if (it3 == 0)
+                if (StorageFreezeOn == 0)
                     gamepadstate2 = GamePad.GetState(PlayerIndexT1);
                 keystate2 = Keyboard.GetState();
-                // A storage request freezes pad sampling (it3) for at least 120 frames. The freeze
-                // lifts after 120 if the game is back to 60 fps, or at 240 regardless.
+                // A storage request freezes pad sampling (StorageFreezeOn) for at least 120 frames.
+                // The freeze lifts after 120 if the game is back to 60 fps, or at 240 regardless.
                 if (GameLoadRequested)
                 {
-                    it1 = 1;
+                    StorageWaitOn = 1;
                 }
                 if (GameSaveRequested)
                 {
-                    it1 = 1;
+                    StorageWaitOn = 1;
                 }
-                if (it1 == 1)
+                if (StorageWaitOn == 1)
                 {
-                    it2 += 1;
+                    StorageWaitFrames += 1;
                 }
 
-                if (it2 < 120 && it1 == 1)
+                if (StorageWaitFrames < 120 && StorageWaitOn == 1)
                 {
-                    it3 = 1;
+                    StorageFreezeOn = 1;
                 }
 
                 //OVERRIDE LAG OVERRIDE
-                if (frameRate >= 60 && it2 >= 120)
+                if (frameRate >= 60 && StorageWaitFrames >= 120)
                 {
-                    it3 = 0;
-                    it1 = 0;
-                    it2 = 0;
+                    StorageFreezeOn = 0;
+                    StorageWaitOn = 0;
+                    StorageWaitFrames = 0;
                 }
-                if (it2 >= 240)
+                if (StorageWaitFrames >= 240)
                 {
-                    it3 = 0;
-                    it1 = 0;
-                    it2 = 0;
+                    StorageFreezeOn = 0;
+                    StorageWaitOn = 0;
+                    StorageWaitFrames = 0;
                 }
 
                 // The "cannot buy" notice stays for 300 frames, about 5 seconds, and then clears

@@ -160,14 +160,14 @@ namespace Baccarat360XV4
         /// </summary>
         SpriteBatch sbObject;
 
-        int NewNotSInSwitch;
+        int NotSignedInNoticeOn;
 
         Texture2D saveload;
         Texture2D buyerror;
         int NotAllowBuy;
         int NotAllowBuy2;
-        int Not1;
-        int NotSOn;
+        int PlayUnsignedOn;
+        int NotSignedInOn;
         Texture2D NotS;
 
         int CalibrationDone;
@@ -206,9 +206,9 @@ namespace Baccarat360XV4
         StorageDevice device;
 
 
-        int it1;
-        int it2;
-        int it3;
+        int StorageWaitOn;
+        int StorageWaitFrames;
+        int StorageFreezeOn;
 
         bool GameLoadRequested;
         bool GameDeleteRequested;
@@ -218,7 +218,7 @@ namespace Baccarat360XV4
         /// parameterless constructor on SaveGameData. Any member that fails either rule is not
         /// saved.
         /// </summary>
-        SaveGameData TData;
+        SaveGameData SaveData;
 
         /// <summary>
         /// This holds an asynchronous storage operation that is still pending. Its result may only

@@ -196,7 +196,7 @@ namespace Baccarat360XV4.Tests
             foreach (int f in Until(() => Int("CalibrationScreenOn") == 1 || Int("TitleScreenOn") == 1, "calibration or title")) yield return f;
             if (Int("CalibrationScreenOn") == 1)
                 yield return Press(Buttons.Start);
-            foreach (int f in Until(() => Int("MainScreenOn") == 1 && Int("GameOn") == 1 && Int("TitleScreenOn") == 0 && Int("it3") == 0, "main menu", 600)) yield return f;
+            foreach (int f in Until(() => Int("MainScreenOn") == 1 && Int("GameOn") == 1 && Int("TitleScreenOn") == 0 && Int("StorageFreezeOn") == 0, "main menu", 600)) yield return f;
         }
 
         public IEnumerable<int> ToCasinoRoom()

@@ -22,7 +22,7 @@ namespace Baccarat360XV4.Tests
             yield return p.Press(Buttons.Start);
             p.Is("PressAOn", 0);
             p.Is("PlayerIndexT1", PlayerIndex.One);
-            p.Is("NotSOn", 0);
+            p.Is("NotSignedInOn", 0);
             foreach (int f in p.Until(() => p.Int("CalibrationScreenOn") == 1, "calibration on a first start")) yield return f;
             yield return p.Press(Buttons.Start);
             p.Is("TitleScreenOn", 1);
@@ -42,13 +42,13 @@ namespace Baccarat360XV4.Tests
             foreach (int f in p.PadConnected(PlayerIndex.Two)) yield return f;
             yield return p.Press(Buttons.A);
             p.Is("PlayerIndexT1", PlayerIndex.Two);
-            p.Is("NotSOn", 1);
-            p.Is("NewNotSInSwitch", 1);
+            p.Is("NotSignedInOn", 1);
+            p.Is("NotSignedInNoticeOn", 1);
             yield return 150;
             p.Is("CalibrationScreenOn", 0);
             yield return p.Hold(Buttons.B, 5);
-            p.Is("Not1", 1);
-            p.Is("NewNotSInSwitch", 0);
+            p.Is("PlayUnsignedOn", 1);
+            p.Is("NotSignedInNoticeOn", 0);
             foreach (int f in p.Until(() => p.Int("CalibrationScreenOn") == 1, "calibration")) yield return f;
             yield return p.Press(Buttons.Start);
             p.Is("CalibrationDone", 1);

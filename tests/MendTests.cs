@@ -29,12 +29,12 @@ namespace Baccarat360XV4.Tests
             // Storage here answers at once; a console's selector keeps a request open for frames,
             // which starts the freeze as this does. It lifts at 120 frames once 60 frames a second
             // are drawn, else at 240.
-            p["it1"] = 1;
+            p["StorageWaitOn"] = 1;
             yield return 1;
-            p.Is("it3", 1);
-            foreach (int f in p.Until(() => p.Int("it3") == 0, "the freeze lifts", 600))
+            p.Is("StorageFreezeOn", 1);
+            foreach (int f in p.Until(() => p.Int("StorageFreezeOn") == 0, "the freeze lifts", 600))
             {
-                Play.Check(p.Int("it2") < 120 || p.Int("frameRate") < 60, "the freeze lifts at 120 frames at 60 frames a second");
+                Play.Check(p.Int("StorageWaitFrames") < 120 || p.Int("frameRate") < 60, "the freeze lifts at 120 frames at 60 frames a second");
                 yield return f;
             }
         }
