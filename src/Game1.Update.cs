@@ -757,10 +757,10 @@ namespace Baccarat360XV4
                         //*****************MUSIC ON*****************
                         if (MusicOn == 1)
                         {
-                            // MuTemp makes the song start only once per stop. MShuff is fixed at
-                            // 5, so only the branch picking a song by the current area runs, and
-                            // the Random is not used here.
-                            if (MuTemp == 0)
+                            // SongStartedOn makes the song start only once per stop. MShuff is
+                            // fixed at 5, so only the branch picking a song by the current area
+                            // runs, and the Random is not used here.
+                            if (SongStartedOn == 0)
                             {
                                 MusicShuffler = new Random();
 
@@ -779,21 +779,21 @@ namespace Baccarat360XV4
                                     {
                                         MediaPlayer.Play(Song5);
                                     }
-                                    TestS = "Playing";
+                                    MediaStateText = "Playing";
                                 }
-                                MuTemp = 1;
+                                SongStartedOn = 1;
                             }
 
-                            // The player state is read into TestS only every 120 frames. A
+                            // The player state is read into MediaStateText only every 120 frames. A
                             // finished song is therefore noticed within about 2 seconds, at which
-                            // point MuTemp clears and the area song starts again.
-                            if (MusicFix1 == 120)
+                            // point SongStartedOn clears and the area song starts again.
+                            if (MediaStateFrames == 120)
                             {
-                                TestS = MediaPlayer.State.ToString();
-                                MusicFix1 = 0;
+                                MediaStateText = MediaPlayer.State.ToString();
+                                MediaStateFrames = 0;
                             }
-                            MusicFix1++;
-                            if (MRemember1 == 1 && MRemember2 == 1 && MRemember3 == 1 && MRemember4 == 1 && MRemember5 == 1 && TestS == "Stopped")
+                            MediaStateFrames++;
+                            if (MRemember1 == 1 && MRemember2 == 1 && MRemember3 == 1 && MRemember4 == 1 && MRemember5 == 1 && MediaStateText == "Stopped")
                             {
                                 MRemember1 = 0;
                                 MRemember2 = 0;
@@ -802,9 +802,9 @@ namespace Baccarat360XV4
                                 MRemember5 = 0;
                             }
 
-                            if (TestS == "Stopped")
+                            if (MediaStateText == "Stopped")
                             {
-                                MuTemp = 0;
+                                SongStartedOn = 0;
                             }
                         }
 
@@ -854,32 +854,32 @@ namespace Baccarat360XV4
                                 StarBackL6HPos = StarBackL3HPos + 1280;
                             }
 
-                            // Q1 and Q2 pick the carousel rotation direction. They are only taken
-                            // while no rotation is running (TQ1 == 0), which gives one rotation
-                            // per stick push.
-                            if (gamepadstate1.ThumbSticks.Left.Y > 0.2f && Q2 == 0 && Q1 == 0 && TQ1 == 0)
+                            // CarouselFlyUpOn and CarouselFlyDownOn pick the carousel rotation
+                            // direction. They are only taken while no rotation is running
+                            // (CarouselTurnFrames == 0), which gives one rotation per stick push.
+                            if (gamepadstate1.ThumbSticks.Left.Y > 0.2f && CarouselFlyDownOn == 0 && CarouselFlyUpOn == 0 && CarouselTurnFrames == 0)
                             {
-                                Q1 = 1;
+                                CarouselFlyUpOn = 1;
                                 SFxMenu.Play(SoundEffect.MasterVolume, 0, 0);
                             }
-                            if (gamepadstate1.ThumbSticks.Left.Y < -0.2f && Q1 == 0 && Q2 == 0 && TQ1 == 0)
+                            if (gamepadstate1.ThumbSticks.Left.Y < -0.2f && CarouselFlyUpOn == 0 && CarouselFlyDownOn == 0 && CarouselTurnFrames == 0)
                             {
-                                Q2 = 1;
+                                CarouselFlyDownOn = 1;
                                 SFxMenu.Play(SoundEffect.MasterVolume, 0, 0);
                             }
                             // Menu carousel with three items, each moving through three states.
                             // The current item flies off the top while the next grows from the
                             // small slot at (819,911) to full size 633x187 at (399,491), with each
                             // dimension clamped so it lands exactly on those values.
-                            if (Q1 == 1)
+                            if (CarouselFlyUpOn == 1)
                             {
                                 if (SSStartOn == 1 && SSExitOn == 0 && SSOptionsOn == 0 && SSOptionsOn == 0)
                                 {
                                     if (gamepadstate2.ThumbSticks.Left.Y > 0.2f)
                                     {
-                                        if (TQ1 == 0)
+                                        if (CarouselTurnFrames == 0)
                                         {
-                                            TQ1 = 1;
+                                            CarouselTurnFrames = 1;
                                             SSStartFlyUp = 1;
                                             SSOptionsOn = 1;
                                             OptionsWide = 465;
@@ -943,7 +943,7 @@ namespace Baccarat360XV4
                                     StartVPos = 491;
                                     StartWide = 633;
                                     StartHeight = 187;
-                                    Q1 = 0;
+                                    CarouselFlyUpOn = 0;
                                 }
                                 if (SSOptionsOn == 1 && SSStartOn == 0 && SSExitOn == 0)
                                 {
@@ -952,9 +952,9 @@ namespace Baccarat360XV4
                                     SSExitSelectable = 0;
                                     if (gamepadstate2.ThumbSticks.Left.Y > 0.2f)
                                     {
-                                        if (TQ1 == 0)
+                                        if (CarouselTurnFrames == 0)
                                         {
-                                            TQ1 = 1;
+                                            CarouselTurnFrames = 1;
                                             SSOptionsFlyUp = 1;
                                             SSExitOn = 1;
                                             ExitWide = 465;
@@ -1012,7 +1012,7 @@ namespace Baccarat360XV4
                                     OptionsVPos = 491;
                                     OptionsWide = 633;
                                     OptionsHeight = 187;
-                                    Q1 = 0;
+                                    CarouselFlyUpOn = 0;
                                 }
                                 if (SSExitOn == 1 && SSOptionsOn == 0 && SSStartOn == 0)
                                 {
@@ -1021,9 +1021,9 @@ namespace Baccarat360XV4
                                     SSExitSelectable = 1;
                                     if (gamepadstate2.ThumbSticks.Left.Y > 0.2f)
                                     {
-                                        if (TQ1 == 0)
+                                        if (CarouselTurnFrames == 0)
                                         {
-                                            TQ1 = 1;
+                                            CarouselTurnFrames = 1;
                                             SSExitFlyUp = 1;
                                             SSStartOn = 1;
                                             SSStartSelectable = 1;
@@ -1084,7 +1084,7 @@ namespace Baccarat360XV4
                                     ExitHeight = 61;
                                     ExitVPos = 911 + 0;
                                     ExitHPos = 819 + 0;
-                                    Q1 = 0;
+                                    CarouselFlyUpOn = 0;
                                 }
                             }
 
@@ -1092,15 +1092,15 @@ namespace Baccarat360XV4
                             // zero height). It grows 7 px per frame in width against 4 for
                             // shrinking, so it reaches full size before the outgoing item has
                             // left.
-                            if (Q2 == 1)
+                            if (CarouselFlyDownOn == 1)
                             {
                                 if (SSExitOn == 1 && SSOptionsOn == 0 && SSStartOn == 0)
                                 {
                                     if (gamepadstate2.ThumbSticks.Left.Y < -0.2f)
                                     {
-                                        if (TQ1 == 0)
+                                        if (CarouselTurnFrames == 0)
                                         {
-                                            TQ1 = 1;
+                                            CarouselTurnFrames = 1;
                                             SSExitFlyDown = 1;
                                             SSOptionsOn = 1;
                                             OptionsVPos = 0 - 160;
@@ -1151,13 +1151,13 @@ namespace Baccarat360XV4
                                             OptionsHPos = 399;
                                         }
                                     }
-                                    // Q2 is released only once the incoming item sits exactly at
-                                    // (399,491). The clamps above guarantee that equality is
-                                    // reached.
+                                    // CarouselFlyDownOn is released only once the incoming item
+                                    // sits exactly at (399,491). The clamps above guarantee that
+                                    // equality is reached.
                                     if (OptionsVPos == 491 && OptionsHPos == 399)
                                     {
                                         SSExitFlyDown = 0;
-                                        Q2 = 0;
+                                        CarouselFlyDownOn = 0;
                                     }
                                 }
                                 if (ExitVPos > 910)
@@ -1175,9 +1175,9 @@ namespace Baccarat360XV4
                                 {
                                     if (gamepadstate2.ThumbSticks.Left.Y < -0.2f)
                                     {
-                                        if (TQ1 == 0)
+                                        if (CarouselTurnFrames == 0)
                                         {
-                                            TQ1 = 1;
+                                            CarouselTurnFrames = 1;
                                             SSOptionsFlyDown = 1;
                                             SSStartOn = 1;
                                             StartVPos = 0 - 160;
@@ -1231,7 +1231,7 @@ namespace Baccarat360XV4
                                     if (StartVPos == 491 && StartHPos == 399)
                                     {
                                         SSOptionsFlyDown = 0;
-                                        Q2 = 0;
+                                        CarouselFlyDownOn = 0;
                                     }
                                 }
                                 if (OptionsVPos > 900)
@@ -1249,9 +1249,9 @@ namespace Baccarat360XV4
                                 {
                                     if (gamepadstate2.ThumbSticks.Left.Y < -0.2f)
                                     {
-                                        if (TQ1 == 0)
+                                        if (CarouselTurnFrames == 0)
                                         {
-                                            TQ1 = 1;
+                                            CarouselTurnFrames = 1;
                                             SSStartFlyDown = 1;
                                             SSExitOn = 1;
                                             ExitVPos = 0 - 160;
@@ -1305,7 +1305,7 @@ namespace Baccarat360XV4
                                     if (ExitVPos == 491 && ExitHPos == 399)
                                     {
                                         SSStartFlyDown = 0;
-                                        Q2 = 0;
+                                        CarouselFlyDownOn = 0;
                                     }
                                 }
                                 if (StartVPos > 910)
@@ -1321,12 +1321,12 @@ namespace Baccarat360XV4
                                 }
                             }
 
-                            // After a rotation starts, TQ1 counts from 1 up to 70 and then resets,
-                            // locking out new rotations for about 69 frames.
-                            if (TQ1 >= 1)
-                                TQ1 += 1;
-                            if (TQ1 == 70)
-                                TQ1 = 0;
+                            // After a rotation starts, CarouselTurnFrames counts from 1 up to 70
+                            // and then resets, locking out new rotations for about 69 frames.
+                            if (CarouselTurnFrames >= 1)
+                                CarouselTurnFrames += 1;
+                            if (CarouselTurnFrames == 70)
+                                CarouselTurnFrames = 0;
 
                             // Once Exit has landed in the centre and the other items are gone,
                             // only Exit responds to A.
@@ -1859,7 +1859,7 @@ namespace Baccarat360XV4
                                         D1TCard = 0;
                                         D2TCard = 0;
                                         D3TCard = 0;
-                                        NWinTie = 0;
+                                        NaturalWinOn = 0;
                                         TieWinOn = 0;
                                         PlayerStandOn = 0;
                                         DealerStandOn = 0;
@@ -1871,7 +1871,7 @@ namespace Baccarat360XV4
                                         PlayerBendOn = 0;
                                         BankerBendOn = 0;
                                         TurnMoveChipsOn = 0;
-                                        TMP1 = 0;
+                                        ChipTripOn = 0;
                                     }
                                 }
                             }
@@ -2852,7 +2852,7 @@ namespace Baccarat360XV4
                                     {
                                         // A with no chips on the table starts the "place a bet"
                                         // prompt, which stays up for 120 frames. Placing a chip
-                                        // sets PlaceBetT1 to 120, which ends the prompt on the
+                                        // sets PlaceBetFrames to 120, which ends the prompt on the
                                         // next check.
                                         if (ReadyForNextHand && SelectedTMenu == 0 && PChips == 0 && TChips == 0 && BChips == 0)
                                         {
@@ -2867,12 +2867,12 @@ namespace Baccarat360XV4
                                     }
                                     if (PlaceBetOn == 1)
                                     {
-                                        PlaceBetT1++;
+                                        PlaceBetFrames++;
                                     }
-                                    if (PlaceBetT1 >= 120)
+                                    if (PlaceBetFrames >= 120)
                                     {
                                         PlaceBetOn = 0;
-                                        PlaceBetT1 = 0;
+                                        PlaceBetFrames = 0;
                                     }
 
                                     //GET DEALT CARDS
@@ -2934,19 +2934,19 @@ namespace Baccarat360XV4
                                                         {
                                                             PChips += ChipSize;
                                                             TotalMoney = TotalMoney - ChipSize;
-                                                            PlaceBetT1 = 120;
+                                                            PlaceBetFrames = 120;
                                                         }
                                                         if (SelectedTMenu == 2)
                                                         {
                                                             TChips += ChipSize;
                                                             TotalMoney = TotalMoney - ChipSize;
-                                                            PlaceBetT1 = 120;
+                                                            PlaceBetFrames = 120;
                                                         }
                                                         if (SelectedTMenu == 3)
                                                         {
                                                             BChips += ChipSize;
                                                             TotalMoney = TotalMoney - ChipSize;
-                                                            PlaceBetT1 = 120;
+                                                            PlaceBetFrames = 120;
                                                         }
                                                     }
                                                 }
@@ -3202,12 +3202,12 @@ namespace Baccarat360XV4
                                         if (PlayerScore == 8 || PlayerScore == 9)
                                         {
                                             PlayerWinOn = 1;
-                                            NWinTie = 1;
+                                            NaturalWinOn = 1;
                                         }
                                         if (BankerScore == 8 || BankerScore == 9)
                                         {
                                             BankerWinOn = 1;
-                                            NWinTie = 1;
+                                            NaturalWinOn = 1;
                                         }
                                         // In this check, equal scores above 6 settle the hand as a
                                         // tie at once.
@@ -3354,13 +3354,14 @@ namespace Baccarat360XV4
                                         {
                                             if (PChips > 0)
                                             {
-                                                if (TMP1 == 0)
+                                                if (ChipTripOn == 0)
                                                 {
-                                                    // Each trip removes one ChipSize from the spot. TMP1
-                                                    // holds until the chip reaches the tray, so exactly
-                                                    // one chip is counted per trip.
+                                                    // Each trip removes one ChipSize from the spot.
+                                                    // ChipTripOn holds until the chip reaches the
+                                                    // tray, so exactly one chip is counted per
+                                                    // trip.
                                                     PChips = PChips - ChipSize;
-                                                    TMP1 = 1;
+                                                    ChipTripOn = 1;
                                                 }
                                             }
 
@@ -3377,7 +3378,7 @@ namespace Baccarat360XV4
                                                 SFxChip.Play(SoundEffect.MasterVolume, 0, 0);
                                                 TotalMoney += ChipSize;
 
-                                                TMP1 = 0;
+                                                ChipTripOn = 0;
                                                 PChipsHPos = 1473;
                                                 PChipsVPos = 507;
                                                 if (PChips == 0)
@@ -3395,10 +3396,10 @@ namespace Baccarat360XV4
                                         {
                                             if (BChips > 0)
                                             {
-                                                if (TMP1 == 0)
+                                                if (ChipTripOn == 0)
                                                 {
                                                     BChips = BChips - ChipSize;
-                                                    TMP1 = 1;
+                                                    ChipTripOn = 1;
                                                 }
                                             }
 
@@ -3412,7 +3413,7 @@ namespace Baccarat360XV4
                                                 SFxChip.Play(SoundEffect.MasterVolume, 0, 0);
                                                 TotalMoney += ChipSize;
 
-                                                TMP1 = 0;
+                                                ChipTripOn = 0;
                                                 BChipsHPos = 1378;
                                                 BChipsVPos = 185;
                                                 if (BChips == 0)
@@ -3430,10 +3431,10 @@ namespace Baccarat360XV4
                                         {
                                             if (TChips > 0)
                                             {
-                                                if (TMP1 == 0)
+                                                if (ChipTripOn == 0)
                                                 {
                                                     TChips = TChips - ChipSize;
-                                                    TMP1 = 1;
+                                                    ChipTripOn = 1;
                                                 }
                                             }
 
@@ -3447,7 +3448,7 @@ namespace Baccarat360XV4
                                                 SFxChip.Play(SoundEffect.MasterVolume, 0, 0);
                                                 TotalMoney += ChipSize;
 
-                                                TMP1 = 0;
+                                                ChipTripOn = 0;
                                                 TChipsHPos = 1427;
                                                 TChipsVPos = 348;
                                                 if (TChips == 0)
@@ -3494,7 +3495,7 @@ namespace Baccarat360XV4
 
 
                                     //ENABLE/DISABLE PLAYER P3 CARD ON
-                                    if (D2TC_HPos == 483 && D2TC_VPos == 268 && NWinTie == 0)
+                                    if (D2TC_HPos == 483 && D2TC_VPos == 268 && NaturalWinOn == 0)
                                     {
                                         if (PlayerScore <= 5 && P3TCardOn == 0)
                                         {
@@ -3734,7 +3735,7 @@ namespace Baccarat360XV4
                                                         D1TCard = 0;
                                                         D2TCard = 0;
                                                         D3TCard = 0;
-                                                        NWinTie = 0;
+                                                        NaturalWinOn = 0;
                                                         TieWinOn = 0;
                                                         PlayerStandOn = 0;
                                                         DealerStandOn = 0;
@@ -3857,12 +3858,12 @@ namespace Baccarat360XV4
 
                 if (MessageHasClosed == 1)
                 {
-                    MessageHC2 += 1;
+                    MessageHasClosedFrames += 1;
                 }
-                if (MessageHC2 >= 30)
+                if (MessageHasClosedFrames >= 30)
                 {
                     MessageHasClosed = 0;
-                    MessageHC2 = 0;
+                    MessageHasClosedFrames = 0;
                 }
 
                 //MODE FREEZE
@@ -3917,11 +3918,11 @@ namespace Baccarat360XV4
                 // itself.
                 if (NotAllowBuy == 1)
                 {
-                    NotAllowBuy2++;
-                    if (NotAllowBuy2 >= 300)
+                    NotAllowBuyFrames++;
+                    if (NotAllowBuyFrames >= 300)
                     {
                         NotAllowBuy = 0;
-                        NotAllowBuy2 = 0;
+                        NotAllowBuyFrames = 0;
                     }
                 }
             }

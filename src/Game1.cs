@@ -144,7 +144,7 @@ namespace Baccarat360XV4
         int OptionsDelay;
         int LastLevel;
         int MessageHasClosed;
-        int MessageHC2;
+        int MessageHasClosedFrames;
         /// <summary>
         /// GamePadState is a struct, so this field is a snapshot copy. It does not change when the
         /// pad changes, which lets two snapshots be compared.
@@ -165,7 +165,7 @@ namespace Baccarat360XV4
         Texture2D saveload;
         Texture2D buyerror;
         int NotAllowBuy;
-        int NotAllowBuy2;
+        int NotAllowBuyFrames;
         int PlayUnsignedOn;
         int NotSignedInOn;
         Texture2D NotS;
@@ -235,7 +235,7 @@ namespace Baccarat360XV4
         int RumbleOn;
         int RumbleC;
 
-        int TQ1;
+        int CarouselTurnFrames;
 
         Texture2D MainScreen;
         Texture2D BackgroundL1;
@@ -279,8 +279,8 @@ namespace Baccarat360XV4
         int ExitWide;
         int ExitHeight;
 
-        int Q1;
-        int Q2;
+        int CarouselFlyUpOn;
+        int CarouselFlyDownOn;
 
         int SSStartSelectable;
         int SSOptionsSelectable;
@@ -338,14 +338,14 @@ namespace Baccarat360XV4
         /// </summary>
         System.Random MusicShuffler;
         int MShuff;
-        int MuTemp;
-        string TestS;
+        int SongStartedOn;
+        string MediaStateText;
         int MRemember1;
         int MRemember2;
         int MRemember3;
         int MRemember4;
         int MRemember5;
-        int MusicFix1;
+        int MediaStateFrames;
 
         Texture2D TalkScreenL1;
         Texture2D TalkScreenL2;
@@ -515,7 +515,7 @@ namespace Baccarat360XV4
         /// </summary>
         Color[] BlackBoxTextureData;
 
-        int TMP1;
+        int ChipTripOn;
         int TMP2;
 
 
@@ -600,7 +600,7 @@ namespace Baccarat360XV4
         Texture2D RegCard4;
 
         int PlaceBetOn;
-        int PlaceBetT1;
+        int PlaceBetFrames;
         int PlaceBetT2;
         
         int TotalMoney;
@@ -752,7 +752,7 @@ namespace Baccarat360XV4
         int D1TCardScore;
         int D2TCardScore;
         int D3TCardScore;
-        int NWinTie;
+        int NaturalWinOn;
 
         /// <summary>
         /// SoundEffect.Play returns false instead of playing when too many sound instances are

@@ -219,7 +219,7 @@ namespace Baccarat360XV4.Tests
             if (Int("MainScreenOn") == 1)
             {
                 yield return Stick(0, 1);
-                foreach (int f in Until(() => Int("SSOptionsSelectable") == 1 && Int("TQ1") == 0, "the carousel turns to Options")) yield return f;
+                foreach (int f in Until(() => Int("SSOptionsSelectable") == 1 && Int("CarouselTurnFrames") == 0, "the carousel turns to Options")) yield return f;
                 yield return Press(Buttons.A);
             }
             else

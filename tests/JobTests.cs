@@ -138,7 +138,7 @@ namespace Baccarat360XV4.Tests
             Play.Check(MediaPlayer.State == MediaState.Playing, "the menu's song plays");
             p.Is("SSStartSelectable", 1);
             yield return p.Stick(0, 1);
-            foreach (int f in p.Until(() => p.Int("SSOptionsSelectable") == 1 && p.Int("TQ1") == 0, "the carousel turns to Options")) yield return f;
+            foreach (int f in p.Until(() => p.Int("SSOptionsSelectable") == 1 && p.Int("CarouselTurnFrames") == 0, "the carousel turns to Options")) yield return f;
             yield return p.Press(Buttons.A);
             p.Is("OptionsScreenOn", 1);
             p.Is("MainScreenOn", 0);
@@ -359,7 +359,7 @@ namespace Baccarat360XV4.Tests
             p.Is("TrialModeOn", 1);
             yield return p.Press(Buttons.A);
             p.Is("NotAllowBuy", 1);
-            foreach (int f in p.Until(() => p.Int("NotAllowBuy2") >= 250, "the notice's frames counted")) yield return f;
+            foreach (int f in p.Until(() => p.Int("NotAllowBuyFrames") >= 250, "the notice's frames counted")) yield return f;
             p.Is("NotAllowBuy", 1);
             foreach (int f in p.Until(() => p.Int("NotAllowBuy") == 0, "the notice closes")) yield return f;
             yield return p.Press(Buttons.X);

@@ -102,7 +102,7 @@ namespace Baccarat360XV4.Tests
             foreach (int f in p.Choose()) yield return f;
             p.Is("MainScreenOn", 1);
             p.Is("TurnMoveChipsOn", 0);
-            p.Is("TMP1", 0);
+            p.Is("ChipTripOn", 0);
             foreach (int f in p.EnterCasinoRoom()) yield return f;
             foreach (int f in p.SitAt(535, 1422)) yield return f;
             int money = p.Int("TotalMoney");
