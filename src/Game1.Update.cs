@@ -2429,64 +2429,64 @@ namespace Baccarat360XV4
                                 // Room hit areas are authored in room units, offset by the scroll
                                 // (RoomHPos/RoomVPos), scaled by TX and shifted by the screen
                                 // offsets, so they line up with the drawn room at any calibration.
-                                // BackStop5 is the 4x4 cursor.
-                                Rectangle BackStop1 = new Rectangle((int)((RoomHPos - 2000) * TX + WOS), (int)((RoomVPos + 634) * TX + VOS), (int)(5000 * TX), (int)(20 * TX));
-                                Rectangle BackStop2 = new Rectangle((int)(RoomHPos * TX + WOS), (int)((RoomVPos + 1833) * TX + VOS), (int)(2454 * TX), (int)(667 * TX));
-                                Rectangle BackStop3 = new Rectangle((int)((RoomHPos - 600) * TX + WOS), (int)((RoomVPos + 426) * TX + VOS), (int)(673 * TX), (int)(1607 * TX));
-                                Rectangle BackStop4 = new Rectangle((int)((RoomHPos + 2387) * TX + WOS), (int)((RoomVPos + 426) * TX + VOS), (int)(667 * TX), (int)(1607 * TX));
-                                Rectangle BackStop5 = new Rectangle((int)(MoveModeMouseHPos * TX + WOS), (int)(MoveModeMouseVPos * TX + VOS), (int)(4 * TX), (int)(4 * TX));
-                                Rectangle ChangeBar1Fl1 = new Rectangle((int)((RoomHPos + 400) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
-                                Rectangle ChangeBar2Fl1 = new Rectangle((int)((RoomHPos + 725) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
-                                Rectangle ChangeBar3Fl1 = new Rectangle((int)((RoomHPos + 1400) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
-                                Rectangle ChangeBar4Fl1 = new Rectangle((int)((RoomHPos + 1725) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
-                                Rectangle ChangeBar5Fl2 = new Rectangle((int)((RoomHPos + 700) * TX + WOS), (int)((RoomVPos + 1000) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
-                                Rectangle ChangeBar6Fl2 = new Rectangle((int)((RoomHPos + 1400) * TX + WOS), (int)((RoomVPos + 1000) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
-                                Rectangle CardsFl2 = new Rectangle((int)((RoomHPos + 1121) * TX + WOS), (int)((RoomVPos + 710) * TX + VOS), (int)(109 * TX), (int)(179 * TX));
-                                Rectangle Door3Fl2 = new Rectangle((int)((RoomHPos + 1055) * TX + WOS), (int)((RoomVPos + 1600) * TX + VOS), (int)(290 * TX), (int)(240 * TX));
-                                Rectangle Door5Fl3 = new Rectangle((int)((RoomHPos + 1400) * TX + WOS), (int)((RoomVPos + 676) * TX + VOS), (int)(238 * TX), (int)(199 * TX));
+                                // CursorBox is the 4x4 cursor.
+                                Rectangle BackWallTop = new Rectangle((int)((RoomHPos - 2000) * TX + WOS), (int)((RoomVPos + 634) * TX + VOS), (int)(5000 * TX), (int)(20 * TX));
+                                Rectangle BackWallBottom = new Rectangle((int)(RoomHPos * TX + WOS), (int)((RoomVPos + 1833) * TX + VOS), (int)(2454 * TX), (int)(667 * TX));
+                                Rectangle BackWallLeft = new Rectangle((int)((RoomHPos - 600) * TX + WOS), (int)((RoomVPos + 426) * TX + VOS), (int)(673 * TX), (int)(1607 * TX));
+                                Rectangle BackWallRight = new Rectangle((int)((RoomHPos + 2387) * TX + WOS), (int)((RoomVPos + 426) * TX + VOS), (int)(667 * TX), (int)(1607 * TX));
+                                Rectangle CursorBox = new Rectangle((int)(MoveModeMouseHPos * TX + WOS), (int)(MoveModeMouseVPos * TX + VOS), (int)(4 * TX), (int)(4 * TX));
+                                Rectangle Table1Box = new Rectangle((int)((RoomHPos + 400) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
+                                Rectangle Table2Box = new Rectangle((int)((RoomHPos + 725) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
+                                Rectangle Table3Box = new Rectangle((int)((RoomHPos + 1400) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
+                                Rectangle Table4Box = new Rectangle((int)((RoomHPos + 1725) * TX + WOS), (int)((RoomVPos + 1300) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
+                                Rectangle Table5Box = new Rectangle((int)((RoomHPos + 700) * TX + WOS), (int)((RoomVPos + 1000) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
+                                Rectangle Table6Box = new Rectangle((int)((RoomHPos + 1400) * TX + WOS), (int)((RoomVPos + 1000) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
+                                Rectangle ATMBox = new Rectangle((int)((RoomHPos + 1121) * TX + WOS), (int)((RoomVPos + 710) * TX + VOS), (int)(109 * TX), (int)(179 * TX));
+                                Rectangle ExitDoorBox = new Rectangle((int)((RoomHPos + 1055) * TX + WOS), (int)((RoomVPos + 1600) * TX + VOS), (int)(290 * TX), (int)(240 * TX));
+                                Rectangle VipDoorBox = new Rectangle((int)((RoomHPos + 1400) * TX + WOS), (int)((RoomVPos + 676) * TX + VOS), (int)(238 * TX), (int)(199 * TX));
                                 // Hover flags are recomputed every frame from cursor overlap. Both
                                 // the A handling and the door animation read them.
-                                if (BackStop5.Intersects(Door3Fl2))
+                                if (CursorBox.Intersects(ExitDoorBox))
                                 {
                                     DoorHighlightOn = 1;
                                 }
                                 else DoorHighlightOn = 0;
-                                if (BackStop5.Intersects(Door5Fl3))
+                                if (CursorBox.Intersects(VipDoorBox))
                                 {
                                     Door3HighlightOn = 1;
                                 }
                                 else Door3HighlightOn = 0;
-                                if (BackStop5.Intersects(CardsFl2))
+                                if (CursorBox.Intersects(ATMBox))
                                 {
                                     ATMHighlightOn = 1;
                                 }
                                 else ATMHighlightOn = 0;
-                                if (BackStop5.Intersects(ChangeBar1Fl1))
+                                if (CursorBox.Intersects(Table1Box))
                                 {
                                     BT1HighlightOn = 1;
                                 }
                                 else BT1HighlightOn = 0;
-                                if (BackStop5.Intersects(ChangeBar2Fl1))
+                                if (CursorBox.Intersects(Table2Box))
                                 {
                                     BT2HighlightOn = 1;
                                 }
                                 else BT2HighlightOn = 0;
-                                if (BackStop5.Intersects(ChangeBar3Fl1))
+                                if (CursorBox.Intersects(Table3Box))
                                 {
                                     BT3HighlightOn = 1;
                                 }
                                 else BT3HighlightOn = 0;
-                                if (BackStop5.Intersects(ChangeBar4Fl1))
+                                if (CursorBox.Intersects(Table4Box))
                                 {
                                     BT4HighlightOn = 1;
                                 }
                                 else BT4HighlightOn = 0;
-                                if (BackStop5.Intersects(ChangeBar5Fl2))
+                                if (CursorBox.Intersects(Table5Box))
                                 {
                                     BT5HighlightOn = 1;
                                 }
                                 else BT5HighlightOn = 0;
-                                if (BackStop5.Intersects(ChangeBar6Fl2))
+                                if (CursorBox.Intersects(Table6Box))
                                 {
                                     BT6HighlightOn = 1;
                                 }
@@ -2657,19 +2657,19 @@ namespace Baccarat360XV4
 
                                 // Touching a wall pushes the room back by the same step the input
                                 // moved it, cancelling that frame's movement.
-                                if (BackStop5.Intersects(BackStop1))
+                                if (CursorBox.Intersects(BackWallTop))
                                 {
                                     RoomVPos -= MoveModeIncrimeter;
                                 }
-                                if (BackStop5.Intersects(BackStop2))
+                                if (CursorBox.Intersects(BackWallBottom))
                                 {
                                     RoomVPos += MoveModeIncrimeter;
                                 }
-                                if (BackStop5.Intersects(BackStop3))
+                                if (CursorBox.Intersects(BackWallLeft))
                                 {
                                     RoomHPos -= MoveModeIncrimeter;
                                 }
-                                if (BackStop5.Intersects(BackStop4))
+                                if (CursorBox.Intersects(BackWallRight))
                                 {
                                     RoomHPos += MoveModeIncrimeter;
                                 }
@@ -2710,35 +2710,35 @@ namespace Baccarat360XV4
                                         RoomHPos -= MoveModeIncrimeter;
                                     }
                                 }
-                                Rectangle BackStop5 = new Rectangle((int)(MoveModeMouseHPos * TX + WOS), (int)(MoveModeMouseVPos * TX + VOS), (int)(4 * TX), (int)(4 * TX));
-                                Rectangle DoorFl2 = new Rectangle((int)((RoomHPos + 220) * TX + WOS), (int)((RoomVPos + 268) * TX + VOS), (int)(238 * TX), (int)(199 * TX));
+                                Rectangle CursorBox = new Rectangle((int)(MoveModeMouseHPos * TX + WOS), (int)(MoveModeMouseVPos * TX + VOS), (int)(4 * TX), (int)(4 * TX));
+                                Rectangle DoorBox = new Rectangle((int)((RoomHPos + 220) * TX + WOS), (int)((RoomVPos + 268) * TX + VOS), (int)(238 * TX), (int)(199 * TX));
                                 Rectangle BackWallTop = new Rectangle((int)((RoomHPos - 50) * TX + WOS), (int)((RoomVPos + 142) * TX + VOS), (int)(1680 * TX), (int)(100 * TX));
                                 Rectangle BackWallLeft = new Rectangle((int)((RoomHPos - 50) * TX + WOS), (int)((RoomVPos + 142) * TX + VOS), (int)(100 * TX), (int)(855 * TX));
                                 Rectangle BackWallRight = new Rectangle((int)((RoomHPos + 1400) * TX + WOS), (int)((RoomVPos + 142) * TX + VOS), (int)(100 * TX), (int)(855 * TX));
                                 Rectangle BackWallBottom = new Rectangle((int)((RoomHPos - 50) * TX + WOS), (int)((RoomVPos + 895) * TX + VOS), (int)(1680 * TX), (int)(100 * TX));
-                                Rectangle ChangeBarFl1 = new Rectangle((int)((RoomHPos + 600) * TX + WOS), (int)((RoomVPos + 450) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
-                                if (BackStop5.Intersects(BackWallTop))
+                                Rectangle VipTableBox = new Rectangle((int)((RoomHPos + 600) * TX + WOS), (int)((RoomVPos + 450) * TX + VOS), (int)(271 * TX), (int)(244 * TX));
+                                if (CursorBox.Intersects(BackWallTop))
                                 {
                                     RoomVPos -= MoveModeIncrimeter;
                                 }
-                                if (BackStop5.Intersects(BackWallBottom))
+                                if (CursorBox.Intersects(BackWallBottom))
                                 {
                                     RoomVPos += MoveModeIncrimeter;
                                 }
-                                if (BackStop5.Intersects(BackWallLeft))
+                                if (CursorBox.Intersects(BackWallLeft))
                                 {
                                     RoomHPos -= MoveModeIncrimeter;
                                 }
-                                if (BackStop5.Intersects(BackWallRight))
+                                if (CursorBox.Intersects(BackWallRight))
                                 {
                                     RoomHPos += MoveModeIncrimeter;
                                 }
-                                if (BackStop5.Intersects(DoorFl2))
+                                if (CursorBox.Intersects(DoorBox))
                                 {
                                     DoorSRHighlightOn = 1;
                                 }
                                 else DoorSRHighlightOn = 0;
-                                if (BackStop5.Intersects(ChangeBarFl1))
+                                if (CursorBox.Intersects(VipTableBox))
                                 {
                                     BTSRHighlightOn = 1;
                                 }
