@@ -122,12 +122,12 @@ namespace Baccarat360XV4
                             // table positions: $5 with table 1 at +400, $20 with table 2 at +725,
                             // $100 and $1000 with tables 3 and 4, and $10K and $100K with the back
                             // row.
-                            sbObject.DrawString(SFObject, "$5", new Vector2((float)((int)((((RoomHPos + 593)) * TX + WOS))), (float)((int)((((RoomVPos + 1305)) * TX + VOS)))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                            sbObject.DrawString(SFObject, "$20", new Vector2((float)((int)((((RoomHPos + 910)) * TX + WOS))), (float)((int)((((RoomVPos + 1305)) * TX + VOS)))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                            sbObject.DrawString(SFObject, "$100", new Vector2((float)((int)((((RoomHPos + 1585)) * TX + WOS))), (float)((int)((((RoomVPos + 1306)) * TX + VOS)))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                            sbObject.DrawString(SFObject, "$1000", new Vector2((float)((int)((((RoomHPos + 1900)) * TX + WOS))), (float)((int)((((RoomVPos + 1306)) * TX + VOS)))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                            sbObject.DrawString(SFObject, "$10K", new Vector2((float)((int)((((RoomHPos + 880)) * TX + WOS))), (float)((int)((((RoomVPos + 1006)) * TX + VOS)))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                            sbObject.DrawString(SFObject, "$100K", new Vector2((float)((int)((((RoomHPos + 1570)) * TX + WOS))), (float)((int)((((RoomVPos + 1006)) * TX + VOS)))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, "$5", new Vector2((int)((((RoomHPos + 593)) * TX + WOS)), (int)((((RoomVPos + 1305)) * TX + VOS))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, "$20", new Vector2((int)((((RoomHPos + 910)) * TX + WOS)), (int)((((RoomVPos + 1305)) * TX + VOS))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, "$100", new Vector2((int)((((RoomHPos + 1585)) * TX + WOS)), (int)((((RoomVPos + 1306)) * TX + VOS))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, "$1000", new Vector2((int)((((RoomHPos + 1900)) * TX + WOS)), (int)((((RoomVPos + 1306)) * TX + VOS))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, "$10K", new Vector2((int)((((RoomHPos + 880)) * TX + WOS)), (int)((((RoomVPos + 1006)) * TX + VOS))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, "$100K", new Vector2((int)((((RoomHPos + 1570)) * TX + WOS)), (int)((((RoomVPos + 1006)) * TX + VOS))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             if (ATMHighlightOn == 0)
                                 sbObject.Draw(ATM, new Rectangle((int)((((RoomHPos + 1100)) * TX + WOS)), (int)((((RoomVPos + 710)) * TX + VOS)), (int)(131 * TX), (int)(179 * TX)), Color.White);
                             else
@@ -151,7 +151,7 @@ namespace Baccarat360XV4
                             // The money panel uses the screen-space formula, so it does not move
                             // with RoomHPos/RoomVPos.
                             sbObject.Draw(BackGTalk, new Rectangle((int)((((50)) * TX + WOS) * TTW), (int)((((50)) * TX + VOS) * TTH), (int)(500 * TX * TTW), (int)(100 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject2, "$" + TotalMoney, new Vector2((float)((((75)) * TX + WOS) * TTW), (float)((((58)) * TX + VOS) * TTH)), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject2, "$" + TotalMoney, new Vector2(((((75)) * TX + WOS) * TTW), ((((58)) * TX + VOS) * TTH)), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
 
 
                             // All hover labels share the box origin (65, 160), with widths sized
@@ -160,54 +160,54 @@ namespace Baccarat360XV4
                             if (ATMHighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(145 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "ATM", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "ATM", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             // The withdraw hint sits beside the ATM label and appears only when
                             // TotalMoney is under 5, the lowest stake shown on the tables.
                             if (ATMHighlightOn == 1 && TotalMoney < 5)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((275)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(260 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "Take $500", new Vector2((float)((int)((((290)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "Take $500", new Vector2((int)((((290)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (DoorHighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(250 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "Main Menu", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "Main Menu", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (Door3HighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(250 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "VIP Room", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "VIP Room", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (BT1HighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(215 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "$5 Game", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "$5 Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (BT2HighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(240 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "$20 Game", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "$20 Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (BT3HighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(240 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "$100 Game", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "$100 Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (BT4HighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(260 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "$1000 Game", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "$1000 Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (BT5HighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(260 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "$10K Game", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "$10K Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (BT6HighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(275 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "$100K Game", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "$100K Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                         }
                         // Four oversized green boxes cover everything outside the 1280x720 frame:
@@ -246,19 +246,19 @@ namespace Baccarat360XV4
                             // The money panel and hover labels use the same positions as in the
                             // main room, so the HUD stays in place when switching rooms.
                             sbObject.Draw(BackGTalk, new Rectangle((int)((((50)) * TX + WOS) * TTW), (int)((((50)) * TX + VOS) * TTH), (int)(500 * TX * TTW), (int)(100 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject2, "$" + TotalMoney, new Vector2((float)((int)((((75)) * TX + WOS) * TTW)), (float)((int)((((58)) * TX + VOS) * TTH))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject2, "$" + TotalMoney, new Vector2((int)((((75)) * TX + WOS) * TTW), (int)((((58)) * TX + VOS) * TTH)), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
 
                             // The $1Mil label is in room units beside the single table at +600.
-                            sbObject.DrawString(SFObject, "$1Mil", new Vector2((float)((int)((RoomHPos + 772) * TX + WOS)), (float)((int)((RoomVPos + 458) * TX + VOS))), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, "$1Mil", new Vector2((int)((RoomHPos + 772) * TX + WOS), (int)((RoomVPos + 458) * TX + VOS)), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             if (DoorSRHighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(260 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "Main Room", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "Main Room", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
                             if (BTSRHighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(275 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
-                                sbObject.DrawString(SFObject4, "$1Mil Game", new Vector2((float)((int)((((80)) * TX + WOS) * TTW)), (float)((int)((((168)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                                sbObject.DrawString(SFObject4, "$1Mil Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
 
                         // These are the same four masking boxes as in the main room, against the
@@ -549,9 +549,9 @@ namespace Baccarat360XV4
                     sbObject.Draw(ScoreBarOutline, new Rectangle((int)((((313)) * TX + WOS) * TTW), (int)((((32)) * TX + VOS) * TTH), (int)(1162 * TX * TTW), (int)(191 * TX * TTH)), Color.White);
                     // Text scales by 1f * TX only. Its position carries TTW and TTH, but the glyph
                     // size does not.
-                    sbObject.DrawString(SFObject5, "$" + TotalMoney, new Vector2((float)((int)((((575)) * TX + WOS) * TTW)), (float)((int)((((58)) * TX + VOS) * TTH))), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                    sbObject.DrawString(SFObject3, (PlayerScore).ToString(), new Vector2((float)((int)((((1015)) * TX + WOS) * TTW)), (float)((int)((((550)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                    sbObject.DrawString(SFObject3, (BankerScore).ToString(), new Vector2((float)((int)((((950)) * TX + WOS) * TTW)), (float)((int)((((225)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject5, "$" + TotalMoney, new Vector2((int)((((575)) * TX + WOS) * TTW), (int)((((58)) * TX + VOS) * TTH)), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject3, (PlayerScore).ToString(), new Vector2((int)((((1015)) * TX + WOS) * TTW), (int)((((550)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject3, (BankerScore).ToString(), new Vector2((int)((((950)) * TX + WOS) * TTW), (int)((((225)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
 
                     // All four banners share one slot, with Tie using a narrower box at x 555.
                     // Nothing here keeps them exclusive, so with more than one flag set the later
@@ -559,25 +559,25 @@ namespace Baccarat360XV4
                     if (PlayerWinOn == 1)
                     {
                         sbObject.Draw(BendThisNow, new Rectangle((int)((((500)) * TX + WOS) * TTW), (int)((((405)) * TX + VOS) * TTH), (int)(515 * TX * TTW), (int)(100 * TX * TTH)), Color.White);
-                        sbObject.DrawString(SFObject3, "Player Win", new Vector2((float)((int)((((555)) * TX + WOS) * TTW)), (float)((int)((((410)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                        sbObject.DrawString(SFObject3, "Player Win", new Vector2((int)((((555)) * TX + WOS) * TTW), (int)((((410)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                     }
 
                     if (BankerWinOn == 1)
                     {
                         sbObject.Draw(BendThisNow, new Rectangle((int)((((500)) * TX + WOS) * TTW), (int)((((405)) * TX + VOS) * TTH), (int)(515 * TX * TTW), (int)(100 * TX * TTH)), Color.White);
-                        sbObject.DrawString(SFObject3, "Banker Win", new Vector2((float)((int)((((555)) * TX + WOS) * TTW)), (float)((int)((((410)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                        sbObject.DrawString(SFObject3, "Banker Win", new Vector2((int)((((555)) * TX + WOS) * TTW), (int)((((410)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                     }
 
                     if (TieWinOn == 1)
                     {
                         sbObject.Draw(BendThisNow, new Rectangle((int)((((555)) * TX + WOS) * TTW), (int)((((405)) * TX + VOS) * TTH), (int)(400 * TX * TTW), (int)(100 * TX * TTH)), Color.White);
-                        sbObject.DrawString(SFObject3, "Tie Win", new Vector2((float)((int)((((600)) * TX + WOS) * TTW)), (float)((int)((((410)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                        sbObject.DrawString(SFObject3, "Tie Win", new Vector2((int)((((600)) * TX + WOS) * TTW), (int)((((410)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                     }
 
                     if (PlaceBetOn == 1)
                     {
                         sbObject.Draw(BendThisNow, new Rectangle((int)((((500)) * TX + WOS) * TTW), (int)((((405)) * TX + VOS) * TTH), (int)(515 * TX * TTW), (int)(100 * TX * TTH)), Color.White);
-                        sbObject.DrawString(SFObject3, "Place A Bet", new Vector2((float)((int)((((535)) * TX + WOS) * TTW)), (float)((int)((((410)) * TX + VOS) * TTH))), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                        sbObject.DrawString(SFObject3, "Place A Bet", new Vector2((int)((((535)) * TX + WOS) * TTW), (int)((((410)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                     }
 
                     // The single chip at BChipsHPos/VPos is drawn whenever BChips is above zero.
@@ -609,7 +609,7 @@ namespace Baccarat360XV4
                             // ChipSize outside the seven listed values still runs the loop but
                             // draws nothing. Twenty or more chips reach above y 0 and pass under
                             // the top mask drawn at the end.
-                            for (int index = 0; index < (int)(BChips / ChipSize); index++)
+                            for (int index = 0; index < BChips / ChipSize; index++)
                             {
                                 if (ChipSize == 5)
                                     sbObject.Draw(Chip5, new Rectangle((int)((((1378)) * TX + WOS) * TTW), (int)((((185 - index * 10)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
@@ -651,7 +651,7 @@ namespace Baccarat360XV4
                             // The Tie stack starts at (1427, 348), 10 units per chip. At 36 or
                             // more chips the top one reaches above y 0 and runs under the top
                             // mask.
-                            for (int index = 0; index < (int)(TChips / ChipSize); index++)
+                            for (int index = 0; index < TChips / ChipSize; index++)
                             {
                                 if (ChipSize == 5)
                                     sbObject.Draw(Chip5, new Rectangle((int)((((1427)) * TX + WOS) * TTW), (int)((((348 - index * 10)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
@@ -690,7 +690,7 @@ namespace Baccarat360XV4
                             sbObject.Draw(Chip1Mil, new Rectangle((int)((((PChipsHPos)) * TX + WOS) * TTW), (int)((((PChipsVPos)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
                         if (PChips > 0)
                         {
-                            for (int index = 0; index < (int)(PChips / ChipSize); index++)
+                            for (int index = 0; index < PChips / ChipSize; index++)
                             {
                                 if (ChipSize == 5)
                                     sbObject.Draw(Chip5, new Rectangle((int)((((1473)) * TX + WOS) * TTW), (int)((((507 - index * 10)) * TX + VOS) * TTH), (int)(159 * TX * TTW), (int)(159 * TX * TTH)), Color.White);
@@ -869,11 +869,11 @@ namespace Baccarat360XV4
                     // Each label sits inside its menu box: Banker in the box at y 182, Tie at 346,
                     // Player at 508, Go in the deal box at 675 and Leave Table in the back box at
                     // 800.
-                    sbObject.DrawString(SFObject3, "Banker", new Vector2((float)((int)((((1100)) * TX + WOS) * TTW)), (float)((int)((((245)) * TX + VOS) * TTH))), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                    sbObject.DrawString(SFObject3, "Tie", new Vector2((float)((int)((((1180)) * TX + WOS) * TTW)), (float)((int)((((410)) * TX + VOS) * TTH))), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                    sbObject.DrawString(SFObject3, "Player", new Vector2((float)((int)((((1200)) * TX + WOS) * TTW)), (float)((int)((((569)) * TX + VOS) * TTH))), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                    sbObject.DrawString(SFObject3, "Go", new Vector2((float)((int)((((1290)) * TX + WOS) * TTW)), (float)((int)((((700)) * TX + VOS) * TTH))), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                    sbObject.DrawString(SFObject3, "Leave Table", new Vector2((float)((int)((((1080)) * TX + WOS) * TTW)), (float)((int)((((825)) * TX + VOS) * TTH))), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject3, "Banker", new Vector2((int)((((1100)) * TX + WOS) * TTW), (int)((((245)) * TX + VOS) * TTH)), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject3, "Tie", new Vector2((int)((((1180)) * TX + WOS) * TTW), (int)((((410)) * TX + VOS) * TTH)), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject3, "Player", new Vector2((int)((((1200)) * TX + WOS) * TTW), (int)((((569)) * TX + VOS) * TTH)), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject3, "Go", new Vector2((int)((((1290)) * TX + WOS) * TTW), (int)((((700)) * TX + VOS) * TTH)), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                    sbObject.DrawString(SFObject3, "Leave Table", new Vector2((int)((((1080)) * TX + WOS) * TTW), (int)((((825)) * TX + VOS) * TTH)), Color.Black, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                     // These are the masking boxes for the 1680x945 table frame. They come after
                     // the chips so stacks that climb past the top edge are hidden.
                     sbObject.Draw(GreenBox, new Rectangle((int)((((0)) * TX + WOS) * TTW), (int)((((-5000)) * TX + VOS) * TTH), (int)(5000 * TX * TTW), (int)(5000 * TX * TTH)), Color.White);
@@ -1059,12 +1059,12 @@ namespace Baccarat360XV4
                         if (SelectOVPos == 379)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((685 + (int)(MediaPlayer.Volume * 200))) * TX + WOS) * TTW), (int)((((284)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (MediaPlayer.Volume * 100).ToString("N0"), new Vector2((float)((int)((((895)) * TX + WOS) * TTW)), (int)(((270)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (MediaPlayer.Volume * 100).ToString("N0"), new Vector2((int)((((895)) * TX + WOS) * TTW), (int)(((270)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((685 + (int)(MediaPlayer.Volume * 200))) * TX + WOS) * TTW), (int)((((284)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (MediaPlayer.Volume * 100).ToString("N0"), new Vector2((float)((int)((((895)) * TX + WOS) * TTW)), (int)(((270)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (MediaPlayer.Volume * 100).ToString("N0"), new Vector2((int)((((895)) * TX + WOS) * TTW), (int)(((270)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                         // Row 454 here is the effects slider, with the same mapping applied to
@@ -1072,12 +1072,12 @@ namespace Baccarat360XV4
                         if (SelectOVPos == 454)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((685 + (int)(SoundEffect.MasterVolume * 200))) * TX + WOS) * TTW), (int)((((379)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (SoundEffect.MasterVolume * 100).ToString("N0"), new Vector2((float)((int)((((895)) * TX + WOS) * TTW)), (int)(((345)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (SoundEffect.MasterVolume * 100).ToString("N0"), new Vector2((int)((((895)) * TX + WOS) * TTW), (int)(((345)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((685 + (int)(SoundEffect.MasterVolume * 200))) * TX + WOS) * TTW), (int)((((379)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (SoundEffect.MasterVolume * 100).ToString("N0"), new Vector2((float)((int)((((895)) * TX + WOS) * TTW)), (int)(((345)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (SoundEffect.MasterVolume * 100).ToString("N0"), new Vector2((int)((((895)) * TX + WOS) * TTW), (int)(((345)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                        
@@ -1107,34 +1107,34 @@ namespace Baccarat360XV4
                         if (SelectOVPos == 229)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((125)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (ScreenSizeAdjust * 100).ToString("N1"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((105)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (ScreenSizeAdjust * 100).ToString("N1"), new Vector2((int)((((820)) * TX + WOS) * TTW), (int)(((105)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((125)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, (ScreenSizeAdjust * 100).ToString("N1"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((105)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, (ScreenSizeAdjust * 100).ToString("N1"), new Vector2((int)((((820)) * TX + WOS) * TTW), (int)(((105)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                         if (SelectOVPos == 304)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((205)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, ScreenHOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((185)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenHOffset.ToString("N0"), new Vector2((int)((((820)) * TX + WOS) * TTW), (int)(((185)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((205)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, ScreenHOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((185)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenHOffset.ToString("N0"), new Vector2((int)((((820)) * TX + WOS) * TTW), (int)(((185)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                         if (SelectOVPos == 379)
                         {
                             sbObject.Draw(OptionsGreenMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((285)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, ScreenVOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((265)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenVOffset.ToString("N0"), new Vector2((int)((((820)) * TX + WOS) * TTW), (int)(((265)) * TX + VOS) * TTH), Color.LimeGreen, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
                         else
                         {
                             sbObject.Draw(OptionsWhiteMusicSlider, new Rectangle((int)((((785)) * TX + WOS) * TTW), (int)((((285)) * TX + VOS) * TTH), (int)(5 * TX * TTW), (int)(40 * TX * TTH)), Color.White);
-                            sbObject.DrawString(SFObject, ScreenVOffset.ToString("N0"), new Vector2((float)((int)((((820)) * TX + WOS) * TTW)), (int)(((265)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject, ScreenVOffset.ToString("N0"), new Vector2((int)((((820)) * TX + WOS) * TTW), (int)(((265)) * TX + VOS) * TTH), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                         }
 
                         if (SelectOVPos == 529)

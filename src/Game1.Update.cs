@@ -355,7 +355,7 @@ namespace Baccarat360XV4
                     // AspectRatio is truncated to five decimals so that an exact 16:9 display
                     // (1.777777...) becomes 1.77777 and takes the first branch, which sets TX = 1
                     // at 1280 wide with no horizontal offset.
-                    AspectRatio = (int)((AspectRatio * 100000)) / (float)100000;
+                    AspectRatio = (int)((AspectRatio * 100000)) / 100000f;
                     if (AspectRatio <= 1.77777)
                     {
                         // Menu art is authored at 1280x720. ScreenVOffset shifts the image
