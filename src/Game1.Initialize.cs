@@ -87,9 +87,9 @@ namespace Baccarat360XV4
 			StarBackL3HPos = 0;
 			// Layers 1 to 3 start at the left edge. Layer 4 starts at 1270, 10 pixels inside the
 			// right edge, and layers 5 and 6 start at 1280, just past it.
-			StarBackL4HPos = (1280 - 10);
-			StarBackL5HPos = (1280 - 0);
-			StarBackL6HPos = (1280 - 0);
+			StarBackL4HPos = 1270;
+			StarBackL5HPos = 1280;
+			StarBackL6HPos = 1280;
 
 			MainScreenOn = 1;
 

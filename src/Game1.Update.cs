@@ -363,7 +363,7 @@ namespace Baccarat360XV4
                         // calibration offsets.
                         TX = (ScreenWidth * 100 / 1280) / 100;
                         VOS = ((ScreenHeight - (720 * TX)) / 2) + ScreenVOffset;
-                        WOS = 0 + ScreenHOffset;
+                        WOS = ScreenHOffset;
                     }
                     if (AspectRatio > 1.77777)
                     {
@@ -884,8 +884,8 @@ namespace Baccarat360XV4
                                             SSOptionsOn = 1;
                                             OptionsWide = 465;
                                             OptionsHeight = 61;
-                                            OptionsVPos = 911 + 0;
-                                            OptionsHPos = 819 + 0;
+                                            OptionsVPos = 911;
+                                            OptionsHPos = 819;
                                         }
                                     }
                                     SSStartSelectable = 1;
@@ -959,8 +959,8 @@ namespace Baccarat360XV4
                                             SSExitOn = 1;
                                             ExitWide = 465;
                                             ExitHeight = 61;
-                                            ExitVPos = 911 + 0;
-                                            ExitHPos = 819 + 0;
+                                            ExitVPos = 911;
+                                            ExitHPos = 819;
                                         }
                                     }
                                 }
@@ -1031,8 +1031,8 @@ namespace Baccarat360XV4
                                             SSExitSelectable = 0;
                                             StartWide = 465;
                                             StartHeight = 61;
-                                            StartVPos = 911 + 0;
-                                            StartHPos = 819 + 0;
+                                            StartVPos = 911;
+                                            StartHPos = 819;
                                         }
                                     }
                                 }
@@ -1082,8 +1082,8 @@ namespace Baccarat360XV4
                                     SSStartOn = 1;
                                     ExitWide = 465;
                                     ExitHeight = 61;
-                                    ExitVPos = 911 + 0;
-                                    ExitHPos = 819 + 0;
+                                    ExitVPos = 911;
+                                    ExitHPos = 819;
                                     CarouselFlyUpOn = 0;
                                 }
                             }
@@ -1103,8 +1103,8 @@ namespace Baccarat360XV4
                                             CarouselTurnFrames = 1;
                                             SSExitFlyDown = 1;
                                             SSOptionsOn = 1;
-                                            OptionsVPos = 0 - 160;
-                                            OptionsHPos = 0 - 250;
+                                            OptionsVPos = -160;
+                                            OptionsHPos = -250;
                                             OptionsWide = 200;
                                             OptionsHeight = 0;
                                         }
@@ -1180,8 +1180,8 @@ namespace Baccarat360XV4
                                             CarouselTurnFrames = 1;
                                             SSOptionsFlyDown = 1;
                                             SSStartOn = 1;
-                                            StartVPos = 0 - 160;
-                                            StartHPos = 0 - 250;
+                                            StartVPos = -160;
+                                            StartHPos = -250;
                                             StartWide = 200;
                                             StartHeight = 0;
                                         }
@@ -1254,8 +1254,8 @@ namespace Baccarat360XV4
                                             CarouselTurnFrames = 1;
                                             SSStartFlyDown = 1;
                                             SSExitOn = 1;
-                                            ExitVPos = 0 - 160;
-                                            ExitHPos = 0 - 250;
+                                            ExitVPos = -160;
+                                            ExitHPos = -250;
                                             ExitWide = 200;
                                             ExitHeight = 0;
                                         }
