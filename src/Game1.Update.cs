@@ -1888,7 +1888,7 @@ namespace Baccarat360XV4
                             }
 
 
-                            //************  GRAPHIC OPTIONS   *************
+                            //************  AUDIO OPTIONS   *************
                             if (OptionsSubMenu == 1)
                             {
                                 if (GamePad.GetState(PlayerIndexT1).Buttons.Back == ButtonState.Pressed)
@@ -1908,7 +1908,7 @@ namespace Baccarat360XV4
                                     }
                                 }
 
-                                //**MOVE DOWN ON OPTIONS MAIN MENU**
+                                //**MOVE DOWN ON AUDIO OPTIONS**
                                 if (gamepadstate2.IsButtonDown(Buttons.DPadDown))
                                 {
                                     if (gamepadstate1.IsButtonUp(Buttons.DPadDown))
@@ -1925,7 +1925,7 @@ namespace Baccarat360XV4
                                     }
                                 }
 
-                                //**MOVE UP ON OPTIONS MAIN MENU**
+                                //**MOVE UP ON AUDIO OPTIONS**
                                 if (gamepadstate2.IsButtonDown(Buttons.DPadUp))
                                 {
                                     if (gamepadstate1.IsButtonUp(Buttons.DPadUp))
@@ -2158,7 +2158,7 @@ namespace Baccarat360XV4
                                     }
                                 }
 
-                                //**MOVE DOWN ON OPTIONS MAIN MENU**
+                                //**MOVE DOWN ON SCREEN SIZE OPTIONS**
                                 if (gamepadstate2.IsButtonDown(Buttons.DPadDown))
                                 {
                                     if (gamepadstate1.IsButtonUp(Buttons.DPadDown))
@@ -2178,7 +2178,7 @@ namespace Baccarat360XV4
                                     }
                                 }
 
-                                //**MOVE UP ON OPTIONS MAIN MENU**
+                                //**MOVE UP ON SCREEN SIZE OPTIONS**
                                 if (gamepadstate2.IsButtonDown(Buttons.DPadUp))
                                 {
                                     if (gamepadstate1.IsButtonUp(Buttons.DPadUp))
@@ -2387,7 +2387,7 @@ namespace Baccarat360XV4
                         if (LevelSelectScreenOn == 1)
                         {
 
-                            //*************ROOM 2***************
+                            //*************CASINO ROOM***************
                             if (FullRoomLoadTrigger == 1)
                             {
                                 // LastLevel 12 lets options return to this room.
@@ -2675,7 +2675,7 @@ namespace Baccarat360XV4
                                 }
                             }
 
-                            //*************ROOM 3***************
+                            //*************VIP ROOM***************
                             if (StockRoomLoadTrigger == 1)
                             {
                                 // LastLevel 11 lets options return to the stock room.
