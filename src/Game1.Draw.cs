@@ -221,17 +221,17 @@ namespace Baccarat360XV4
                         sbObject.Draw(GreenBox, new Rectangle((int)((((1280)) * TX + WOS) * TTW), (int)((((-5000)) * TX + VOS) * TTH), (int)(5000 * TX * TTW), (int)(10000 * TX * TTH)), Color.White);
                     }
                     // This block does not depend on FullRoomLoadTrigger. If both flags were 1, the
-                    // stock room would be drawn over the main room.
-                    if (StockRoomLoadTrigger == 1)
+                    // VIP room would be drawn over the main room.
+                    if (VipRoomLoadTrigger == 1)
                     {
-                        // The stock room is smaller. Its walls span +49 to +1400, with the top
+                        // The VIP room is smaller. Its walls span +49 to +1400, with the top
                         // walls at 242..467 and the floor at 467..895, meeting edge to edge.
                         sbObject.Draw(FullRoomWallsTopTexture, new Rectangle((int)((((RoomHPos + 49)) * TX + WOS)), (int)((((RoomVPos + 242)) * TX + VOS)), (int)(1351 * TX), (int)(225 * TX)), Color.White);
                         sbObject.Draw(FullRoomFloorTexture, new Rectangle((int)((((RoomHPos + 49)) * TX + WOS)), (int)((((RoomVPos + 467)) * TX + VOS)), (int)(1351 * TX), (int)(428 * TX)), Color.White);
                         sbObject.Draw(BlackBox, new Rectangle((int)((((RoomHPos + 220)) * TX + WOS)), (int)((((RoomVPos + 268)) * TX + VOS)), (int)(238 * TX), (int)(199 * TX)), Color.White);
                         sbObject.Draw(Door1, new Rectangle((int)((((RoomHPos + Door5HPos)) * TX + WOS)), (int)((((RoomVPos + Door5VPos)) * TX + VOS)), (int)(119 * TX), (int)(199 * TX)), Color.White);
                         sbObject.Draw(Door2, new Rectangle((int)((((RoomHPos + Door6HPos)) * TX + WOS)), (int)((((RoomVPos + Door6VPos)) * TX + VOS)), (int)(119 * TX), (int)(199 * TX)), Color.White);
-                        if (BTSRHighlightOn == 0)
+                        if (VipTableHighlightOn == 0)
                         {
                             sbObject.Draw(BacTable2, new Rectangle((int)((((RoomHPos+600)) * TX + WOS)), (int)((((RoomVPos+450)) * TX + VOS)), (int)(271*TX), (int)(244 * TX)), Color.White);
                         }
@@ -250,12 +250,12 @@ namespace Baccarat360XV4
 
                             // The $1Mil label is in room units beside the single table at +600.
                             sbObject.DrawString(SFObject, "$1Mil", new Vector2((int)((RoomHPos + 772) * TX + WOS), (int)((RoomVPos + 458) * TX + VOS)), Color.Green, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
-                            if (DoorSRHighlightOn == 1)
+                            if (VipRoomDoorHighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(260 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
                                 sbObject.DrawString(SFObject4, "Main Room", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);
                             }
-                            if (BTSRHighlightOn == 1)
+                            if (VipTableHighlightOn == 1)
                             {
                                 sbObject.Draw(BackGTalk, new Rectangle((int)((((65)) * TX + WOS) * TTW), (int)((((160)) * TX + VOS) * TTH), (int)(275 * TX * TTW), (int)(70 * TX * TTH)), Color.White);
                                 sbObject.DrawString(SFObject4, "$1Mil Game", new Vector2((int)((((80)) * TX + WOS) * TTW), (int)((((168)) * TX + VOS) * TTH)), Color.White, 0, new Vector2(0, 0), 1f * TX, SpriteEffects.None, 1);

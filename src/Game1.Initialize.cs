@@ -163,7 +163,7 @@ namespace Baccarat360XV4
 			RoomHPos = -610d;
 			RoomVPos = -830d;
 			FullRoomLoadTrigger = 0;
-			StockRoomLoadTrigger = 0;
+			VipRoomLoadTrigger = 0;
 			MoveModeIncrimeter = 10;
 			BChipsHPos = 1378;
 			BChipsVPos = 185;

@@ -675,7 +675,7 @@ namespace Baccarat360XV4
 
                                 // Closing options returns to the screen recorded in LastLevel: 1–8
                                 // are numbered levels, 9 is the table, 10 the main screen, 11 the
-                                // stock room and 12 the full room.
+                                // VIP room and 12 the full room.
                                 if (OptionsScreenOn == 1 && OptionsDelay == 15)
                                 {
                                     SFxMenu.Play(SoundEffect.MasterVolume, 0, 0);
@@ -739,7 +739,7 @@ namespace Baccarat360XV4
                                     if (LastLevel == 11)
                                     {
                                         LevelSelectScreenOn = 1;
-                                        StockRoomLoadTrigger = 1;
+                                        VipRoomLoadTrigger = 1;
                                         OptionsScreenOn = 0;
                                     }
 
@@ -775,7 +775,7 @@ namespace Baccarat360XV4
                                     {
                                         MediaPlayer.Play(Song4);
                                     }
-                                    if (StockRoomLoadTrigger == 1)
+                                    if (VipRoomLoadTrigger == 1)
                                     {
                                         MediaPlayer.Play(Song5);
                                     }
@@ -1457,7 +1457,7 @@ namespace Baccarat360XV4
                                         if (LastLevel == 11)
                                         {
                                             LevelSelectScreenOn = 1;
-                                            StockRoomLoadTrigger = 1;
+                                            VipRoomLoadTrigger = 1;
                                         }
                                         if (LastLevel == 12)
                                         {
@@ -1540,7 +1540,7 @@ namespace Baccarat360XV4
                                         if (LastLevel == 11)
                                         {
                                             LevelSelectScreenOn = 1;
-                                            StockRoomLoadTrigger = 1;
+                                            VipRoomLoadTrigger = 1;
                                             OptionsScreenOn = 0;
                                         }
 
@@ -1794,7 +1794,7 @@ namespace Baccarat360XV4
                                         if (LastLevel == 11)
                                         {
                                             LevelSelectScreenOn = 1;
-                                            StockRoomLoadTrigger = 1;
+                                            VipRoomLoadTrigger = 1;
                                             OptionsScreenOn = 0;
                                         }
 
@@ -1821,7 +1821,7 @@ namespace Baccarat360XV4
                                         OptionsScreenOn = 0;
                                         SelectOVPos = 529;
                                         FullRoomLoadTrigger = 0;
-                                        StockRoomLoadTrigger = 0;
+                                        VipRoomLoadTrigger = 0;
                                         MoveModeMouseHPos = 640;
                                         MoveModeMouseVPos = 360;
                                         RoomHPos = -610;
@@ -2559,13 +2559,13 @@ namespace Baccarat360XV4
                                     {
                                         ErrorMSG = 3;
                                     }
-                                    // The door to the stock room needs 1,000,000. It moves the
+                                    // The door to the VIP room needs 1,000,000. It moves the
                                     // player there at a fixed start position and stops the music
                                     // so the new area's song starts.
                                     if (Door3HighlightOn == 1 && TotalMoney >= 1000000)
                                     {
                                         FullRoomLoadTrigger = 0;
-                                        StockRoomLoadTrigger = 1;
+                                        VipRoomLoadTrigger = 1;
                                         RoomHPos = -100;
                                         RoomVPos = -160;
                                         MoveModeMouseHPos = 340;
@@ -2591,7 +2591,7 @@ namespace Baccarat360XV4
                                         RoomHPos = -610;
                                         RoomVPos = -830;
                                         FullRoomLoadTrigger = 0;
-                                        StockRoomLoadTrigger = 0;
+                                        VipRoomLoadTrigger = 0;
                                         SelectOHPos = 810;
                                         SelectOVPos = 630;
                                         MediaPlayer.Stop();
@@ -2676,9 +2676,9 @@ namespace Baccarat360XV4
                             }
 
                             //*************VIP ROOM***************
-                            if (StockRoomLoadTrigger == 1)
+                            if (VipRoomLoadTrigger == 1)
                             {
-                                // LastLevel 11 lets options return to the stock room.
+                                // LastLevel 11 lets options return to the VIP room.
                                 LastLevel = 11;
                                 if (gamepadstate1.ThumbSticks.Left.Y > 0.2f || gamepadstate1.IsButtonDown(Buttons.DPadUp))
                                 {
@@ -2735,14 +2735,14 @@ namespace Baccarat360XV4
                                 }
                                 if (CursorBox.Intersects(DoorBox))
                                 {
-                                    DoorSRHighlightOn = 1;
+                                    VipRoomDoorHighlightOn = 1;
                                 }
-                                else DoorSRHighlightOn = 0;
+                                else VipRoomDoorHighlightOn = 0;
                                 if (CursorBox.Intersects(VipTableBox))
                                 {
-                                    BTSRHighlightOn = 1;
+                                    VipTableHighlightOn = 1;
                                 }
-                                else BTSRHighlightOn = 0;
+                                else VipTableHighlightOn = 0;
 
                                 // This room acts on A release, and only after ModeDelay has
                                 // cleared. Its table checks use the full-room hover flags, which
@@ -2791,25 +2791,25 @@ namespace Baccarat360XV4
                                         // The door back puts the player in the full room at a
                                         // position different from the main-menu entry (-660
                                         // instead of -830).
-                                        if (DoorSRHighlightOn == 1)
+                                        if (VipRoomDoorHighlightOn == 1)
                                         {
                                             FullRoomLoadTrigger = 1;
-                                            StockRoomLoadTrigger = 0;
+                                            VipRoomLoadTrigger = 0;
                                             MoveModeMouseHPos = 640;
                                             MoveModeMouseVPos = 360;
                                             RoomHPos = -610;
                                             RoomVPos = -660;
                                             MediaPlayer.Stop();
                                         }
-                                        // The stock-room table uses 1,000,000 chips and needs that
+                                        // The VIP-room table uses 1,000,000 chips and needs that
                                         // much money.
-                                        if (BTSRHighlightOn == 1 && TotalMoney >= 1000000)
+                                        if (VipTableHighlightOn == 1 && TotalMoney >= 1000000)
                                         {
                                             TableGameOn = 1;
-                                            StockRoomLoadTrigger = 0;
+                                            VipRoomLoadTrigger = 0;
                                             ChipSize = 1000000;
                                         }
-                                        if (BTSRHighlightOn == 1 && TotalMoney < 1000000)
+                                        if (VipTableHighlightOn == 1 && TotalMoney < 1000000)
                                         {
                                             ErrorMSG = 3;
                                         }
@@ -2823,14 +2823,14 @@ namespace Baccarat360XV4
                                 }
 
                                 //DOOR ANIMATION
-                                if (DoorSRHighlightOn == 1)
+                                if (VipRoomDoorHighlightOn == 1)
                                 {
                                     if (Door5HPos > 101)
                                         Door5HPos -= 2;
                                     if (Door6HPos < 458)
                                         Door6HPos += 2;
                                 }
-                                if (DoorSRHighlightOn != 1)
+                                if (VipRoomDoorHighlightOn != 1)
                                 {
                                     if (Door5HPos < 220)
                                         Door5HPos += 2;
@@ -3797,7 +3797,7 @@ namespace Baccarat360XV4
 
                                                 if (ChipSize == 1000000)
                                                 {
-                                                    StockRoomLoadTrigger = 1;
+                                                    VipRoomLoadTrigger = 1;
                                                     TableGameOn = 0;
                                                     RoomHPos = -100;
                                                     RoomVPos = -160;

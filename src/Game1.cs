@@ -394,7 +394,7 @@ namespace Baccarat360XV4
         int LockedOverlayOn;
         int ErrorMSG;
 
-        int BTSRHighlightOn;
+        int VipTableHighlightOn;
 
         Texture2D Door1;
         Texture2D Door2;
@@ -414,7 +414,7 @@ namespace Baccarat360XV4
 
         int DoorHighlightOn;
         int Door3HighlightOn;
-        int DoorSRHighlightOn;
+        int VipRoomDoorHighlightOn;
 
         int CardDeck;
 
@@ -503,7 +503,7 @@ namespace Baccarat360XV4
         Texture2D StockRoom2Bottom;
         Texture2D Desk;
         Texture2D StockRecordBin;
-        int StockRoomLoadTrigger;
+        int VipRoomLoadTrigger;
         Texture2D DoorSelect;
         Texture2D DoorSelect2;
         int StockRoomDoorSelectHighlightOn;

@@ -297,7 +297,7 @@ namespace Baccarat360XV4.Tests
             p["TotalMoney"] = 1000000;
             foreach (int f in p.WalkTo(1519, 775)) yield return f;
             yield return p.Press(Buttons.A);
-            p.Is("StockRoomLoadTrigger", 1);
+            p.Is("VipRoomLoadTrigger", 1);
             yield return 12;
             foreach (int f in p.WalkTo(735, 572)) yield return f;
             yield return p.Press(Buttons.A);
@@ -307,12 +307,12 @@ namespace Baccarat360XV4.Tests
             yield return p.Stick(0, -1);
             p.Is("SelectedTMenu", 4);
             yield return p.Press(Buttons.A);
-            p.Is("StockRoomLoadTrigger", 1);
+            p.Is("VipRoomLoadTrigger", 1);
             yield return 12;
             foreach (int f in p.WalkTo(339, 367)) yield return f;
             yield return p.Press(Buttons.A);
             p.Is("FullRoomLoadTrigger", 1);
-            p.Is("StockRoomLoadTrigger", 0);
+            p.Is("VipRoomLoadTrigger", 0);
         }
 
         [Fact]

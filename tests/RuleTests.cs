@@ -112,12 +112,12 @@ namespace Baccarat360XV4.Tests
             foreach (int f in p.WalkTo(1519, 775)) yield return f;
             yield return p.Press(Buttons.A);
             p.Is("ErrorMSG", 2);
-            p.Is("StockRoomLoadTrigger", 0);
+            p.Is("VipRoomLoadTrigger", 0);
             foreach (int f in CloseMessage(p)) yield return f;
             // The VIP room's table needs $1,000,000 too.
             p["TotalMoney"] = 1000000;
             yield return p.Press(Buttons.A);
-            p.Is("StockRoomLoadTrigger", 1);
+            p.Is("VipRoomLoadTrigger", 1);
             p["TotalMoney"] = 999999;
             foreach (int f in p.Until(() => p.Int("ModeDelay") == 0, "ready")) yield return f;
             foreach (int f in p.WalkTo(735, 572)) yield return f;
