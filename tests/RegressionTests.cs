@@ -7,9 +7,9 @@ using Xunit;
 
 namespace Baccarat360XV4.Tests
 {
-    // Values once read but never set, and slips that gave wrong results (kings are dealt in
-    // RuleTests.ScoresAndThirdCardRules).
-    public class MendTests
+    // Faults once seen: frames not counted, options at the table, Back on pad One only, Main Menu
+    // during a payout (a king is dealt in RuleTests.ScoresAndThirdCardRules).
+    public class RegressionTests
     {
         [Fact]
         public void FramesAreCountedSoTheStorageFreezeLiftsAt120() => GameRun.Play(Freeze);
