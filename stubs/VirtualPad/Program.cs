@@ -28,36 +28,36 @@ namespace VirtualPad
             string line;
             while ((line = Console.In.ReadLine()) != null)
             {
-                string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                if (w.Length == 0 || w[0].StartsWith("#"))
+                string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0 || words[0].StartsWith("#"))
                     continue;
-                switch (w[0])
+                switch (words[0])
                 {
                     case "press":
-                        driver.Press(Enum.Parse<Buttons>(w[1], true), 2);
+                        driver.Press(Enum.Parse<Buttons>(words[1], true), 2);
                         yield return 3;
                         break;
                     case "hold":
-                        driver.Press(Enum.Parse<Buttons>(w[1], true), Frames(w[2]));
-                        yield return Frames(w[2]) + 1;
+                        driver.Press(Enum.Parse<Buttons>(words[1], true), Frames(words[2]));
+                        yield return Frames(words[2]) + 1;
                         break;
                     case "stick":
-                        driver.Stick(Number(w[1]), Number(w[2]), Frames(w[3]));
-                        yield return Frames(w[3]) + 1;
+                        driver.Stick(Number(words[1]), Number(words[2]), Frames(words[3]));
+                        yield return Frames(words[3]) + 1;
                         break;
                     case "key":
-                        driver.Key(Enum.Parse<Keys>(w[1], true), 2);
+                        driver.Key(Enum.Parse<Keys>(words[1], true), 2);
                         yield return 3;
                         break;
                     case "wait":
-                        yield return Frames(w[1]);
+                        yield return Frames(words[1]);
                         break;
                     case "pad":
-                        driver.UsePad(Frames(w[1]));
+                        driver.UsePad(Frames(words[1]));
                         yield return 3;
                         break;
                     case "shot":
-                        driver.Shot(w[1]);
+                        driver.Shot(words[1]);
                         yield return 1;
                         break;
                     default:
