@@ -3094,34 +3094,34 @@ namespace Baccarat360XV4
                                     }
 
                                     //************ DETERMINE CARD SCORES ***********
-                                    for (int d1 = 0; d1 < 10; d1++)
+                                    for (int score = 0; score < 10; score++)
                                     {
-                                        if (d1 < 10)
+                                        if (score < 10)
                                         {
-                                            if (P1TCard == d1)
-                                                P1TCardScore = d1;
+                                            if (P1TCard == score)
+                                                P1TCardScore = score;
                                         }
                                         if (P1TCard >= 10)
                                             P1TCardScore = 0;
                                     }
 
-                                    for (int d2 = 0; d2 < 10; d2++)
+                                    for (int score = 0; score < 10; score++)
                                     {
-                                        if (d2 < 10)
+                                        if (score < 10)
                                         {
-                                            if (P2TCard == d2)
-                                                P2TCardScore = d2;
+                                            if (P2TCard == score)
+                                                P2TCardScore = score;
                                         }
                                         if (P2TCard >= 10)
                                             P2TCardScore = 0;
                                     }
 
-                                    for (int d3 = 0; d3 < 10; d3++)
+                                    for (int score = 0; score < 10; score++)
                                     {
-                                        if (d3 < 10)
+                                        if (score < 10)
                                         {
-                                            if (P3TCard == d3)
-                                                P3TCardScore = d3;
+                                            if (P3TCard == score)
+                                                P3TCardScore = score;
                                         }
                                         if (P3TCard >= 10)
                                             P3TCardScore = 0;
@@ -3149,34 +3149,34 @@ namespace Baccarat360XV4
                                         PlayerScore -= 10;
 
 
-                                    for (int d11 = 0; d11 < 10; d11++)
+                                    for (int score = 0; score < 10; score++)
                                     {
-                                        if (d11 < 10)
+                                        if (score < 10)
                                         {
-                                            if (D1TCard == d11)
-                                                D1TCardScore = d11;
+                                            if (D1TCard == score)
+                                                D1TCardScore = score;
                                         }
                                         if (D1TCard >= 10)
                                             D1TCardScore = 0;
                                     }
 
-                                    for (int d22 = 0; d22 < 10; d22++)
+                                    for (int score = 0; score < 10; score++)
                                     {
-                                        if (d22 < 10)
+                                        if (score < 10)
                                         {
-                                            if (D2TCard == d22)
-                                                D2TCardScore = d22;
+                                            if (D2TCard == score)
+                                                D2TCardScore = score;
                                         }
                                         if (D2TCard >= 10)
                                             D2TCardScore = 0;
                                     }
 
-                                    for (int d33 = 0; d33 < 10; d33++)
+                                    for (int score = 0; score < 10; score++)
                                     {
-                                        if (d33 < 10)
+                                        if (score < 10)
                                         {
-                                            if (D3TCard == d33)
-                                                D3TCardScore = d33;
+                                            if (D3TCard == score)
+                                                D3TCardScore = score;
                                         }
                                         if (D3TCard >= 10)
                                             D3TCardScore = 0;
